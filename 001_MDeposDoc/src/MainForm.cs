@@ -11,13 +11,10 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
-using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Customization;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraTabbedMdi;
@@ -499,8 +496,8 @@ namespace MDeposDoc
             try
             {
                 BrisaFen.Structs.FindParams fp = new BrisaFen.Structs.FindParams();
-                fp.Flag = BrisaFen.Enums.FindFlag.OnlyForCurrentUser | BrisaFen.Enums.FindFlag.UseValidationCheck;
-                fp.Info = BrisaFen.Enums.CertInfo.All;
+                fp.Flag = BrisaFen.Enums.FindFlag.All;
+                fp.Info = BrisaFen.Elroro.AllInfo;
                 // Candidate certificates are limited to the current user and to a subject
                 // containing the configured INN, with the configured extended key usage OID.
                 fp.CertTemplate.Subject = $"INN={Vocs.ElroroINN}";

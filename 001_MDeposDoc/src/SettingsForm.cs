@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Net.Mail;
-using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -89,7 +88,7 @@ namespace MDeposDoc
 
                 // Any format other than CSV shows XML, matching how updateFilesFormat writes it
                 // back.
-                if(voc.FilesFormat == FilesFormat.CSV)
+                if(voc.FilesFormat == FilesFormat.Text)
                     rbFileFormatCSV.Checked = true;
                 else
                     rbFileFormatXML.Checked = true;
@@ -330,7 +329,7 @@ namespace MDeposDoc
 
         private void updateFilesFormat()
         {
-            voc.FilesFormat = rbFileFormatCSV.Checked ? FilesFormat.CSV : FilesFormat.XML;
+            voc.FilesFormat = rbFileFormatCSV.Checked ? FilesFormat.Text : FilesFormat.Xml;
         }
 
         private void rbFileFormat_CheckedChanged(object sender, EventArgs e)

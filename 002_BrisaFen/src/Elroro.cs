@@ -327,13 +327,13 @@ namespace BrisaFen
         }
 
         /// <summary>
-        /// Calls Uninitialize only when Start succeeded; a second call does so again on the same
-        /// context.
+        /// Calls Uninitialize only when Start succeeded; a second call does nothing.
         /// </summary>
         public void Dispose()
         {
             if (started)
                 checkVCERTResult(Uninitialize(ctx));
+            started = false;
         }
     }
 }

@@ -6,6 +6,7 @@ namespace BrisaFen
 	/// </summary>
 	public enum VCERT_Error: uint
 	{
+        VCERT_OK = 0,
         GENERIC = 0xE0700001,
         INVALID_PARAMETER = 0xE0700002,
         INVALID_CONTEXT = 0xE0700003,

@@ -81,4 +81,11 @@ namespace MDeposDoc.Annotations {
         Itself = 1
     }
 
+    /// <summary>
+    /// Marks the method that raises PropertyChanged for the property named by its argument.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute {
+    }
+
 }

@@ -389,7 +389,7 @@ namespace MDeposDoc.Documents
             {
                 case "AuctionId":
                     if (AuctionId <= 0)
-                        return "Идентификатор участника должен быть больше либо равен нулю";
+                        return "Номер аукциона должен быть больше нуля";
                     break;
                 case "SecId":
                     if (string.IsNullOrEmpty(SecId))
@@ -444,7 +444,7 @@ namespace MDeposDoc.Documents
                     break;
                 case "MaxOrdersCount":
                     if (MaxOrdersCount <= 0)
-                        return "Минимальное кол-во заявок должно быть больше нуля";
+                        return "Максимальное кол-во заявок должно быть больше нуля";
                     break;
                 case "MinOrderVolume":
                     if (MinOrderVolume < 3e-05)
@@ -468,7 +468,7 @@ namespace MDeposDoc.Documents
                     // end, auction end, each strictly later than the one before.
                     if (TimeOrdersEnd.TimeOfDay != zeroTS &&
                         TimeOrdersEnd.TimeOfDay <= TimeOrdersStart.TimeOfDay)
-                        return "Время окончания сбора заявок должно быть меньше времени начала сбора";
+                        return "Время окончания сбора заявок должно быть больше времени начала сбора";
                     break;
                 case "TimePrevOrdersEnd":
                     switch (this.AuctionForm)

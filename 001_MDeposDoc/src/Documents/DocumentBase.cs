@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Linq;
-using MDeposDoc.Connections;
 using DevExpress.XtraPrinting.Native;
 
 namespace MDeposDoc.Documents

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using DevExpress.XtraPrinting.Export.Pdf;
-using DevExpress.XtraRichEdit.Export.OpenXml;
 using MDeposDoc.Annotations;
 using MDeposDoc.Documents.Validators;
 

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
-using MDeposDoc.Connections;
-using MDeposDoc.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,8 +29,11 @@ namespace MDeposDoc.Documents
         {
             var newItem = new LimitsItem(this);
             e.NewObject = newItem;
-            // New rows take the document date as their limit date.
-            newItem.LimitDate = this.DocDate;
+            // New rows take the header's values, which the header then keeps on every row.
+            newItem.LimitDate = this.LimitsHeader.LimitDate;
+            newItem.AuctionId = this.LimitsHeader.AuctionId;
+            newItem.SecId = this.LimitsHeader.SecId;
+            newItem.CurrencyId = this.LimitsHeader.CurrencyId;
         }
 
 

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using MDeposDoc.Connections;
-using MDeposDoc.Documents.PriceStep;
 
 namespace MDeposDoc.Documents
 {

@@ -26,6 +26,8 @@ namespace MDeposDoc.Documents
         /// </summary>
         private readonly Regex secRegEx = new Regex(@"^\w{3,4}_DEP_(\w*)", RegexOptions.Compiled);
 
+        public LimitsItem(DocumentBase owner) : base(owner) { }
+
         [Export(ColumnNo = 0, Format = "dd.MM.yyyy", XmlFormat = "yyyy-MM-dd", XmlAttributeName = "LIMITDATE", IsTabGroup = true)]
         [DisplayName("Дата аукциона")]
         public DateTime LimitDate

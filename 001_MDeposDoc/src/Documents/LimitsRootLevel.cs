@@ -92,8 +92,8 @@ namespace MDeposDoc.Documents
                     var matchInfo = secRegEx.Match(secId);
                     if (matchInfo.Success)
                         CurrencyId = matchInfo.Groups[1].Value;
-                    onPropertyChanged("SecId");
                 }
+                onPropertyChanged("SecId");
             }
         }
 

@@ -427,7 +427,7 @@ namespace MDeposDoc.Forms
           });
         data.TableData.Add(new ReportAuctionParams.PrintItem {
           Name = "Условия заключения, срочный или особый",
-          Value = item.DepositType == DepositTypeEnum.Срочный ? "Срочный" : "Особый"
+          Value = item.DepositType == DepositType.Urgent ? "Срочный" : "Особый"
         });
         data.TableData.Add(new ReportAuctionParams.PrintItem {
           Name = "Минимальный размер размещаемых средств для одной заявки (в валюте размещения)",

@@ -171,6 +171,15 @@ namespace MDeposDoc.Forms {
         }
 
 
+        /// <summary>
+        /// Своя кнопка навигатора (Tag 1, картинка удаления) удаляет выбранные строки активного вида таблицы.
+        /// </summary>
+        private void EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e) {
+            if (!(e.Button.Tag is int tag) || tag != 1) return;
+            ((sender as GridControl)?.FocusedView as ColumnView)?.DeleteSelectedRows();
+            e.Handled = true;
+        }
+
         public DocumentBase Document { get; }
 
         private static SvgBitmap informationIcon =>

@@ -51,19 +51,19 @@ namespace BrisaFen.Structs
         public CertId GetCertId()
         {
             CertId certId = new CertId();
-            if ((CertInfo.CERTHASH & Fields) == CertInfo.CERTHASH)
+            if ((CertInfo.CertHash & Fields) == CertInfo.CertHash)
             {
                 certId.ChoiceType = IdChoice.ID_CERTHASH;
                 certId.HashLen = CertHash.Len;
                 certId.HashBuf = CertHash.Buf;
             }
-            else if ((CertInfo.KEYID & Fields) == CertInfo.KEYID)
+            else if ((CertInfo.KeyId & Fields) == CertInfo.KeyId)
             {
                 certId.ChoiceType = IdChoice.ID_KEYID;
                 // Allocated as a BSTR; the receiver must release it with FreeBSTR.
                 certId.KeyId = Marshal.StringToBSTR(KeyId);
             }
-            else if ((CertInfo.ISSUER & Fields) == CertInfo.ISSUER && (CertInfo.SERIALNUMBER & Fields) == CertInfo.SERIALNUMBER)
+            else if ((CertInfo.Issuer & Fields) == CertInfo.Issuer && (CertInfo.Serial & Fields) == CertInfo.Serial)
             {
                 certId.ChoiceType = IdChoice.ID_ISSUER_AND_SERIAL;
                 certId.Issuer = stringToIntPtr(Issuer);

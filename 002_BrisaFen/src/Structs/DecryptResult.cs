@@ -5,7 +5,7 @@ namespace BrisaFen.Structs
     /// <summary>
     /// Carries the certificate record produced by a decrypt.
     /// </summary>
-    public class DecryptResult
+    public struct DecryptResult
     {
         public CertificateStruct CertificateStruct;
     }

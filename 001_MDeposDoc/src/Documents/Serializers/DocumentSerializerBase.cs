@@ -1,7 +1,5 @@
 using System;
 using System.Drawing.Drawing2D;
-using MDeposDoc.Connections;
-using MDeposDoc.Utils;
 using System.Windows.Forms;
 
 namespace MDeposDoc.Documents.Serializers

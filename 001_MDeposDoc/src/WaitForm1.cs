@@ -1,0 +1,9 @@
+namespace MDeposDoc
+{
+    /// <summary>
+    /// Форма ожидания загрузки справочников.
+    /// </summary>
+    public class WaitForm1 : DevExpress.XtraWaitForm.WaitForm
+    {
+    }
+}
