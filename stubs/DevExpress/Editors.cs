@@ -124,6 +124,13 @@ namespace DevExpress.XtraEditors
             return DXErrorProvider.DXValidationProvider.ValidateControl(this);
         }
 
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            // Focus given to the editor goes on to its inner control, where the typing happens.
+            if (Controls.Count > 0) Controls[0].Focus();
+        }
+
         protected void Host(Control inner)
         {
             inner.Dock = DockStyle.Fill;

@@ -250,12 +250,23 @@ namespace DevExpress.XtraGrid.Columns
             set { width = value; View?.ColumnsChanged(); }
         }
 
-        /// <summary>Text shown for a value: the column's display format, else its editor's.</summary>
+        /// <summary>Text shown for a value: the column's display format, else its editor's; an enum member by its Description.</summary>
         public string GetDisplayText(object value)
         {
             if (!string.IsNullOrEmpty(DisplayFormat.FormatString) && value is IFormattable) return DisplayFormat.Format(value);
+            if (value is Enum && !(ColumnEdit is RepositoryItemComboBox)) return EnumText(value);
             return RealColumnEdit.GetDisplayText(value);
         }
+
+        /// <summary>An enum member's Description, else its name.</summary>
+        public static string EnumText(object value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            return (field?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute)?.Description ?? value.ToString();
+        }
+
+        /// <summary>The member of an enum type whose Description or name is the text, else null.</summary>
+        public static object EnumValue(Type type, string text) => Enum.GetValues(type).Cast<object>().FirstOrDefault(z => EnumText(z) == text || z.ToString() == text);
     }
 
     public class GridColumnCollection : List<GridColumn>

@@ -111,6 +111,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     column(dgv.CurrentCell.ColumnIndex)?.RealColumnEdit.RaiseEditValueChanged(dgv.EditingControl ?? (object)dgv);
             };
             dgv.EditingControlShowing += dgv_EditingControlShowing;
+            dgv.CellToolTipTextNeeded += dgv_CellToolTipTextNeeded;
             dgv.CellMouseClick += (s, e) => cellClick(e, 1);
             dgv.CellMouseDoubleClick += (s, e) => cellClick(e, 2);
             dgv.ColumnWidthChanged += (s, e) => layoutChanged(e.Column);
@@ -175,7 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dgv.Columns.Clear();
                 foreach (var c in visible)
                 {
-                    DataGridViewColumn col = c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    DataGridViewColumn col = c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : new DataGridViewColumn(new EditCell());
                     col.DataPropertyName = c.FieldName;
                     col.HeaderText = c.Caption ?? c.FieldName;
                     col.Name = c.Name ?? c.FieldName;
@@ -224,7 +225,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.FormattingApplied = true;
             if (c.ColumnEdit is RepositoryItemImageComboBox ic && ic.GetImage(value) is Image img)
             {
-                e.CellStyle.Padding = new System.Windows.Forms.Padding(img.Width + 2, 0, 0, 0);
+                // A centred glyph is shown alone; its text is the cell's tooltip.
+                if (ic.GlyphAlignment == HorzAlignment.Center) e.Value = "";
+                else e.CellStyle.Padding = new System.Windows.Forms.Padding(img.Width + 2, 0, 0, 0);
                 dgv.CellPainting -= paintImage;
                 dgv.CellPainting += paintImage;
             }
@@ -237,9 +240,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = column(e.ColumnIndex);
             var item = GetRow(e.RowIndex);
             if (ic.GetImage(TypeDescriptor.GetProperties(item)[c.FieldName]?.GetValue(item)) is Image img)
-                e.Graphics.DrawImage(img, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - img.Height) / 2);
+                e.Graphics.DrawImage(img, e.CellBounds.X + (ic.GlyphAlignment == HorzAlignment.Center ? (e.CellBounds.Width - img.Width) / 2 : 2), e.CellBounds.Y + (e.CellBounds.Height - img.Height) / 2);
             e.Handled = true;
         }
+
+        private void dgv_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (e.RowIndex >= 0 && column(e.ColumnIndex) is GridColumn c && c.ColumnEdit is RepositoryItemImageComboBox && GetRow(e.RowIndex) is object item)
+                e.ToolTipText = c.GetDisplayText(TypeDescriptor.GetProperties(item)[c.FieldName]?.GetValue(item));
+        }
+
+        internal void Parse(DataGridViewCellParsingEventArgs e) => dgv_CellParsing(dgv, e);
 
         private void dgv_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
@@ -249,6 +260,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var item = ic.Items.OfType<ImageComboBoxItem>().FirstOrDefault(i => i.Description == text);
                 if (item != null) { e.Value = item.Value; e.ParsingApplied = true; }
+                return;
+            }
+            if (e.DesiredType.IsEnum)
+            {
+                var v = GridColumn.EnumValue(e.DesiredType, text);
+                if (v != null) { e.Value = v; e.ParsingApplied = true; }
                 return;
             }
             if (e.DesiredType == typeof(DateTime))
@@ -280,21 +297,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c == null) return;
             var args = new CustomRowCellEditEventArgs(dgv.CurrentCell.RowIndex, c, c.RealColumnEdit);
             CustomRowCellEditForEditing?.Invoke(this, args);
-            if (!(e.Control is TextBox tb)) return;
-            // The editor's choices (combo items, image combo descriptions) are offered as the user types.
-            var items = (args.RepositoryItem as RepositoryItemComboBox)?.Items.Select(i => (i as ImageComboBoxItem)?.Description ?? i?.ToString()).ToArray();
-            tb.AutoCompleteMode = items != null && items.Length > 0 ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
-            tb.AutoCompleteSource = items != null && items.Length > 0 ? AutoCompleteSource.CustomSource : AutoCompleteSource.None;
-            if (items != null)
-            {
-                var src = new AutoCompleteStringCollection();
-                src.AddRange(items);
-                tb.AutoCompleteCustomSource = src;
-            }
-            var ri = args.RepositoryItem;
-            tb.TextChanged -= editor_TextChanged;
-            tb.TextChanged += editor_TextChanged;
-            tb.Tag = ri;
+            e.Control.TextChanged -= editor_TextChanged;
+            e.Control.TextChanged += editor_TextChanged;
+            e.Control.Tag = args.RepositoryItem;
         }
 
         private void editor_TextChanged(object sender, EventArgs e)
@@ -336,5 +341,106 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public override void Refresh() => dgv.Refresh();
+    }
+
+    /// <summary>A text cell that edits in a drop-down list when its column's editor is a combo box or its value an enum.</summary>
+    internal class EditCell : DataGridViewTextBoxCell
+    {
+        private GridColumn gridColumn => OwningColumn?.Tag as GridColumn;
+
+        private Type propertyType => DataGridView?.DataSource == null || OwningColumn == null ? null
+            : ListBindingHelper.GetListItemProperties(DataGridView.DataSource).Find(OwningColumn.DataPropertyName, false)?.PropertyType;
+
+        private bool combo => gridColumn?.ColumnEdit is RepositoryItemComboBox || (propertyType?.IsEnum ?? false);
+
+        public override Type EditType => combo ? typeof(ComboEditor) : base.EditType;
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle style)
+        {
+            if (!(DataGridView.EditingControl is ComboEditor cb))
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, style);
+                return;
+            }
+            var ri = gridColumn?.RealColumnEdit as RepositoryItemComboBox;
+            var type = propertyType;
+
+            cb.Initializing = true;
+            cb.Items.Clear();
+            if (ri != null) cb.Items.AddRange(ri.Items.Select(i => (object)((i as ImageComboBoxItem)?.Description ?? i?.ToString())).ToArray());
+            else cb.Items.AddRange(Enum.GetValues(type).Cast<object>().Select(z => (object)GridColumn.EnumText(z)).ToArray());
+            cb.DropDownStyle = ri == null || ri is RepositoryItemImageComboBox || ri.TextEditStyle == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            cb.MaxLength = ri?.MaxLength ?? 0;
+            cb.Font = style.Font;
+            cb.Text = initialFormattedValue as string ?? "";
+            cb.Initializing = false;
+        }
+
+        // The runtime here does not raise CellParsing when an edit is committed, so the view's parsing is applied first.
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, propertyType ?? ValueType, cellStyle);
+            (gridColumn?.View as GridView)?.Parse(e);
+            return e.ParsingApplied ? e.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        public override void PositionEditingControl(bool setLocation, bool setSize, Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle,
+            bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
+        {
+            if (!(DataGridView?.EditingControl is ComboEditor cb))
+            {
+                base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+                return;
+            }
+            if (setLocation) cb.Location = cellBounds.Location;
+            if (setSize) cb.Width = cellBounds.Width;
+        }
+    }
+
+    /// <summary>The drop-down list a combo or enum cell is edited in.</summary>
+    internal class ComboEditor : ComboBox, IDataGridViewEditingControl
+    {
+        internal bool Initializing;
+
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get { return Text; } set { Text = value as string ?? ""; } }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor => Cursors.Default;
+        public bool RepositionEditingControlOnValueChange => false;
+
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle style) => Font = style.Font;
+
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
+        {
+            var k = keyData & Keys.KeyCode;
+            return k == Keys.Up || k == Keys.Down || k == Keys.Home || k == Keys.End || (DroppedDown && k == Keys.Enter) || !dataGridViewWantsInputKey;
+        }
+
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) => Text;
+
+        public void PrepareEditingControlForEdit(bool selectAll)
+        {
+            if (selectAll && DropDownStyle != ComboBoxStyle.DropDownList) SelectAll();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            changed();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            changed();
+        }
+
+        private void changed()
+        {
+            if (Initializing || EditingControlDataGridView == null) return;
+            EditingControlValueChanged = true;
+            EditingControlDataGridView.NotifyCurrentCellDirty(true);
+        }
     }
 }

@@ -46,8 +46,10 @@ namespace DevExpress.XtraLayout
         public string IconToolTipTitle { get; set; }
     }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private LayoutVisibility visibility;
         private string text;
 
@@ -304,6 +306,7 @@ namespace DevExpress.XtraLayout
                         b.Click += (s, e) => tg.SelectedTabPage = p;
                         strip.Items.Add(b);
                     }
+                    if (tg.TextLocation == Locations.Bottom) strip.Top = tg.AbsoluteLocation.Y + tg.Size.Height - strip.PreferredSize.Height;
                     extras.Add(strip);
                 }
                 if (item is LayoutControlGroup g && g.CustomHeaderButtons.Count > 0 && shown(g))
@@ -325,6 +328,19 @@ namespace DevExpress.XtraLayout
             }
             ResumeLayout();
             Invalidate();
+        }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            // The items' places and text widths follow the scaled controls.
+            if (root != null)
+                foreach (var i in all(root))
+                {
+                    i.Location = new Point((int)(i.Location.X * factor.Width), (int)(i.Location.Y * factor.Height));
+                    i.Size = new Size((int)(i.Size.Width * factor.Width), (int)(i.Size.Height * factor.Height));
+                    i.TextSize = new Size((int)(i.TextSize.Width * factor.Width), (int)(i.TextSize.Height * factor.Height));
+                }
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -71,6 +71,7 @@ namespace DevExpress.XtraGrid.Views.Layout
         public LayoutView()
         {
             panel.MouseWheel += (s, e) => MouseWheel?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e));
+            panel.HandleCreated += (s, e) => rebuild();
         }
 
         public LayoutViewAppearances Appearance { get; } = new LayoutViewAppearances();
@@ -118,15 +119,20 @@ namespace DevExpress.XtraGrid.Views.Layout
         /// <summary>Makes a card for each row: a caption, then a label and an editor for each visible column.</summary>
         private void rebuild()
         {
+            // Cards are made once the view is on screen, as a grid draws its rows only then.
+            if (!panel.IsHandleCreated) return;
             panel.SuspendLayout();
             foreach (var c in cards) c.Dispose();
             cards.Clear();
             panel.Controls.Clear();
-            var columns = Columns.Where(c => c.Visible && !string.IsNullOrEmpty(c.FieldName)).OrderBy(c => c.VisibleIndex).ToList();
+            // A column is shown where its field is on the template card (in the card's order), or when it is made visible.
+            var fields = TemplateCard?.Items.OfType<LayoutViewField>().ToList() ?? new List<LayoutViewField>();
+            var columns = Columns.Where(c => !string.IsNullOrEmpty(c.FieldName) && (c.Visible || fields.Contains((c as LayoutViewColumn)?.LayoutViewField)))
+                .OrderBy(c => (c as LayoutViewColumn)?.LayoutViewField?.Location.Y ?? 0).ThenBy(c => (c as LayoutViewColumn)?.LayoutViewField?.Location.X ?? 0).ThenBy(c => c.VisibleIndex).ToList();
             for (int row = 0; row < RowCount; row++)
             {
                 var item = GetRow(row);
-                var card = new GroupBox { Text = string.Format(CardCaptionFormat, row + 1, RowCount), Width = 520, Padding = new System.Windows.Forms.Padding(6) };
+                var card = new GroupBox { Text = string.Format(CardCaptionFormat, row + 1, RowCount), Width = 760, Padding = new System.Windows.Forms.Padding(6) };
                 var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true };
                 table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60));
                 table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40));
@@ -166,6 +172,15 @@ namespace DevExpress.XtraGrid.Views.Layout
                     cb.SelectedItem = combo.Items.OfType<ImageComboBoxItem>().FirstOrDefault(i => Equals(i.Value, pd?.GetValue(item)));
                 cb.SelectedIndexChanged += (s, e) => { ri.RaiseEditValueChanged(cb); push(item, pd, cb.SelectedItem is ImageComboBoxItem ic ? ic.Value : cb.Text); };
                 cb.Leave += (s, e) => { if (!(combo is RepositoryItemImageComboBox)) push(item, pd, cb.Text); };
+                editor = cb;
+            }
+            else if (pd != null && pd.PropertyType.IsEnum)
+            {
+                // An enum is picked from its members' descriptions.
+                var cb = new ComboBox { Width = 190, DropDownStyle = ComboBoxStyle.DropDownList };
+                cb.Items.AddRange(Enum.GetValues(pd.PropertyType).Cast<object>().Select(z => (object)GridColumn.EnumText(z)).ToArray());
+                cb.SelectedItem = DisplayText(col, row, pd.GetValue(item));
+                cb.SelectedIndexChanged += (s, e) => { push(item, pd, GridColumn.EnumValue(pd.PropertyType, cb.Text)); ri.RaiseEditValueChanged(cb); };
                 editor = cb;
             }
             else

@@ -80,6 +80,8 @@ namespace MDeposDoc.Forms
       InitializeComponent();
 
       bsAuctionParams.DataSource = document;
+      // Set again now that the parent source has the document: the designer sets it first, before the parent has a type.
+      itemsBindingSource.DataMember = "Items";
       docParams = document as DocumentAuctionParams;
       // A DateTime.MinValue value is treated as null, so an unset date cell shows empty text
       // instead of the minimum date.
@@ -112,6 +114,8 @@ namespace MDeposDoc.Forms
     protected override void edtFirmId_EditValueChanged(object sender, EventArgs e)
     {
       base.edtFirmId_EditValueChanged(sender, e);
+      // The base constructor's bindings may fire this before this form's editors exist; Shown fills the lists then.
+      if (riSecCode == null) return;
 
       // Both lists are cleared before the null check, so clearing the firm never leaves the
       // previous firm's instruments selectable.

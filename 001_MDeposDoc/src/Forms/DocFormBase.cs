@@ -182,6 +182,10 @@ namespace MDeposDoc.Forms {
 
         public DocumentBase Document { get; }
 
+        // The runtime scales all child controls each time a designer sets AutoScaleDimensions; the base
+        // designer's pass (before Document is set) leaves them to the derived form's, so they are scaled once.
+        protected override bool ScaleChildren => this.Document != null;
+
         private static SvgBitmap informationIcon =>
             _informationIcon ?? (_informationIcon = GetSvgErrorIcon("DevExpress.XtraEditors.Images.SVG.Info.svg"));
 
@@ -210,6 +214,15 @@ namespace MDeposDoc.Forms {
             }
         }
 
+        /// <summary>
+        /// Инструменты организатора, выбранного отправителем (пусто, если его нет в справочнике)
+        /// </summary>
+        protected object[] organizerSecs()
+        {
+            var firm = MainForm.Vocs.Organizers.FirstOrDefault(z => z.FirmId == this.edtFirmId.EditValue as string);
+            return firm?.Secs?.Select(z => z.SecId).Cast<object>().ToArray() ?? new object[0];
+        }
+
         public virtual void PostEdits() { }
 
         public virtual void PostActiveTextEdit(GridControl grid) {
@@ -227,6 +240,21 @@ namespace MDeposDoc.Forms {
             if (e.PropertyName == "Caption") {
                 this.Text = Document.Caption;
             }
+            this.readBindings(sender, e.PropertyName);
+        }
+
+        /// <summary>
+        /// Editors bound to a changed property re-read it: the runtime's simple bindings may not follow INotifyPropertyChanged.
+        /// The value read is not written back (a null would come back as DBNull).
+        /// </summary>
+        protected void readBindings(object source, string propertyName) {
+            this.allControls?.SelectMany(c => c.DataBindings.Cast<Binding>())
+                .Where(b => b.DataSource == source && b.BindingMemberInfo.BindingField == propertyName).ToList().ForEach(b => {
+                    var mode = b.DataSourceUpdateMode;
+                    b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    b.ReadValue();
+                    b.DataSourceUpdateMode = mode;
+                });
         }
 
         protected override void OnBindingContextChanged(EventArgs e) {
@@ -251,6 +279,7 @@ namespace MDeposDoc.Forms {
                 this.activeErrorGridView = tgv;
             }
             this.updateMemberMRU();
+            this.edtFirmId_EditValueChanged(this.edtFirmId, EventArgs.Empty);
 
             this.loadAllLayouts();
 
