@@ -279,6 +279,7 @@ namespace MDeposDoc.Forms {
                 this.activeErrorGridView = tgv;
             }
             this.updateMemberMRU();
+            // The instrument lists follow the sender the document had before its editors existed.
             this.edtFirmId_EditValueChanged(this.edtFirmId, EventArgs.Empty);
 
             this.loadAllLayouts();
