@@ -155,13 +155,13 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit()
         {
             Controls.Add(tabs);
-            var close = new Button { Text = "←", Width = 130, ForeColor = Color.White, FlatStyle = FlatStyle.Flat };
+            var close = new Button { Text = "←", Width = 130, AutoSize = true, ForeColor = Color.White, FlatStyle = FlatStyle.Flat };
             close.Click += (s, e) => HideBackstage();
             tabs.Controls.Add(close);
             foreach (var i in Items)
             {
                 var item = i;
-                var b = new Button { Text = item.Caption, Width = 130, ForeColor = Color.White, FlatStyle = FlatStyle.Flat };
+                var b = new Button { Text = item.Caption, Width = 130, AutoSize = true, ForeColor = Color.White, FlatStyle = FlatStyle.Flat };
                 b.Click += (s, e) => SelectedTab = item;
                 tabs.Controls.Add(b);
                 if (item.ContentControl != null) item.ContentControl.Dock = DockStyle.Fill;
@@ -210,7 +210,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RecentTabItem : RecentItemBase
     {
-        public RecentStackPanel TabPanel { get; set; }
+        public RecentStackPanel TabPanel { get; set; } = new RecentStackPanel();
     }
 
     public class RecentItemCollection : BindingList<RecentItemBase>
@@ -235,7 +235,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>Lists the main panel's tabs on the left and the chosen tab's items on the right.</summary>
     public class RecentItemControl : Control, ISupportInitialize
     {
-        private readonly FlowLayoutPanel tabsPanel = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 260, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+        private readonly FlowLayoutPanel tabsPanel = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
         private readonly FlowLayoutPanel itemsPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
         private RecentStackPanel mainPanel;
         private RecentTabItem selectedTab;
@@ -267,18 +267,22 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 selectedTab = value;
-                if (selectedTab?.TabPanel != null)
-                    selectedTab.TabPanel.Items.ListChanged -= tabItems_ListChanged;
-                if (selectedTab?.TabPanel != null)
-                    selectedTab.TabPanel.Items.ListChanged += tabItems_ListChanged;
                 refreshItems();
             }
         }
 
-        private void tabItems_ListChanged(object sender, ListChangedEventArgs e) => refreshItems();
+        private void tabItems_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (sender == selectedTab?.TabPanel?.Items) refreshItems();
+        }
 
         public void BeginInit() { }
-        public void EndInit() => refreshTabs();
+
+        public void EndInit()
+        {
+            refreshTabs();
+            refreshItems();
+        }
 
         private void refreshTabs()
         {
@@ -288,8 +292,10 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var t in mainPanel.Items.OfType<RecentTabItem>())
             {
                 var tab = t;
-                var b = new Button { Text = tab.Caption, Width = 240, TextAlign = ContentAlignment.MiddleLeft, FlatStyle = FlatStyle.Flat };
+                var b = new Button { Text = tab.Caption, AutoSize = true, MinimumSize = new Size(240, 0), TextAlign = ContentAlignment.MiddleLeft, FlatStyle = FlatStyle.Flat };
                 b.Click += (s, e) => SelectedTab = tab;
+                tab.TabPanel.Items.ListChanged -= tabItems_ListChanged;
+                tab.TabPanel.Items.ListChanged += tabItems_ListChanged;
                 tabsPanel.Controls.Add(b);
             }
         }
