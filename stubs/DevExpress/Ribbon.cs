@@ -63,6 +63,12 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(strip);
         }
 
+        /// <summary>The ribbon keeps the height of one tool strip, whatever size the designer gives.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, Math.Min(height, 56), specified);
+        }
+
         public BarItem ExpandCollapseItem { get; } = new BarItem();
         public BarItems Items { get; } = new BarItems();
         public List<RibbonPage> Pages { get; } = new List<RibbonPage>();
