@@ -462,14 +462,14 @@ namespace MDeposDoc
             fileName = "";
             errorMessage = "";
             // In debug mode there is no signing: the saved file is copied next to itself with a
-            // .p7a extension. The overwrite prompt receives an empty string here.
+            // .p7a extension.
             if (elroroDebug)
             {
                 if (string.IsNullOrEmpty(ActiveDocument.FileName)) return false;
                 if (!File.Exists(ActiveDocument.FileName)) return false;
-                if (File.Exists(Path.ChangeExtension(ActiveDocument.FileName, "p7a")) && !overwritePrompt(fileName))
-                    return false;
                 fileName = Path.ChangeExtension(ActiveDocument.FileName, "p7a");
+                if (File.Exists(fileName) && !overwritePrompt(fileName))
+                    return false;
                 if (fileName != null) File.Copy(ActiveDocument.FileName, fileName, true);
                 return true;
             }

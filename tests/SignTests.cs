@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrisaFen;
+using DevExpress.XtraEditors;
+using MDeposDoc.Documents;
+using MDeposDoc.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MDeposDoc.Tests
+{
+    /// <summary>
+    /// "Подписать и зашифровать" through MainForm on the xpki1.dll stand-in, with profiles made in
+    /// a temporary folder and registered where the program reads them.
+    /// </summary>
+    public class SignTests : IDisposable
+    {
+        private const string Sender = "0A\tCN=Test CA\tCN=Sender, INN=007701234567\t1.3.6.1.5.5.7.3.4";
+        private const string Receiver = "0B\tCN=Test CA\tCN=Depo, INN=007702077840\t1.3.6.1.4.1.5147.11.1.2";
+
+        private readonly string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SignTests" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly List<string> keys = new List<string>();
+        private readonly MDeposVocs savedVocs = MainForm.Vocs;
+        private readonly List<string> messages = new List<string>();
+
+        public SignTests()
+        {
+            XtraMessageBox.Answer = (text, caption) =>
+            {
+                messages.Add(text);
+                return DialogResult.OK;
+            };
+        }
+
+        public void Dispose()
+        {
+            using (MainForm.Vocs.Elroro) { }
+            MainForm.Vocs = savedVocs;
+            XtraMessageBox.Answer = null;
+            keys.ForEach(k => Registry.CurrentUser.DeleteSubKeyTree(k, false));
+            Elroro.Profiles.Clear();
+            Elroro.Profiles.Load();
+            Directory.Delete(root, true);
+        }
+
+        private ElroroProfile makeProfile(string name, string own, params string[] others)
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
+            File.WriteAllText(Path.Combine(dir, "local.pse"), own + "\n");
+            File.WriteAllLines(Path.Combine(dir, "local.gdbm"), others);
+            var profileName = Path.GetFileName(root) + name;
+            var key = @"Software\Elroro\xpki\Profiles\" + profileName;
+            using (var k = Registry.CurrentUser.CreateSubKey(key))
+            {
+                k.SetValue("ProfileName", profileName);
+                k.SetValue("BasePath", dir);
+            }
+            keys.Add(key);
+            Elroro.Profiles.Clear();
+            Elroro.Profiles.Load();
+            return Elroro.Profiles.Single(p => p.ProfileName == profileName);
+        }
+
+        /// <summary>
+        /// Opens the main window with a new saved auction-parameters document under root, signs it
+        /// by the button's handler with the profile, and gives the document's file name. The save
+        /// dialog that signing opens is cancelled, so the file as saved is signed.
+        /// </summary>
+        private string signWith(string profileName)
+        {
+            MainForm.Vocs = new MDeposVocs { UseElroro = true, ElroroProfile = profileName, EDOEmail = "edo@depo.test", FilesPath = root };
+            using (var f = new MainForm())
+            using (var cancel = new Timer { Interval = 200 })
+            {
+                f.Show();
+                var fileName = Path.Combine(root, "doc.txt");
+                var doc = DocumentFactory.Items[0].CreateDocument();
+                doc.FileName = fileName;
+                doc.Save(fileName, FilesFormat.Text, s => { });
+                // The designer's constructor and the document set after it, so that the window
+                // holds the document without its editors.
+                var w = new DocFormBase { MdiParent = f };
+                typeof(DocFormBase).GetField("<Document>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w, doc);
+                w.Show();
+                Application.DoEvents();
+                Assert.Same(doc, f.ActiveDocument);
+                cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(z => z.Modal).ToList().ForEach(z => z.DialogResult = DialogResult.Cancel);
+                cancel.Start();
+                typeof(MainForm).GetMethod("cmbSignAndCrypt_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                return fileName;
+            }
+        }
+
+        [Fact]
+        public void SignAndCrypt_WritesP7aForTheReceiver()
+        {
+            var senderProfile = makeProfile("Sender", Sender, Receiver);
+            var receiverProfile = makeProfile("Receiver", Receiver, Sender);
+
+            var fileName = signWith(senderProfile.ProfileName);
+
+            Assert.Empty(messages);
+            var decoded = Path.Combine(root, "decoded.txt");
+            using (var elroro = new Elroro())
+            {
+                elroro.Start(receiverProfile);
+                var signer = Assert.Single(elroro.DecryptAndVerifyFile(fileName + ".p7a", decoded, null));
+                Assert.Equal("CN=Sender, INN=007701234567", signer.CertificateStruct.Subject);
+            }
+            Assert.Equal(File.ReadAllBytes(fileName), File.ReadAllBytes(decoded));
+        }
+
+        [Fact]
+        public void SignAndCrypt_NoMatchingCertificate_ShowsMessage()
+        {
+            var profile = makeProfile("Alone", Sender, "0C\tCN=Test CA\tCN=Other, INN=007702077840\t1.3.6.1.5.5.7.3.4");
+
+            var fileName = signWith(profile.ProfileName);
+
+            var message = Assert.Single(messages);
+            Assert.Equal("Ошибка при шифровании\n\nНе удалось найти подходящие для шифрования сертификаты. Проверьте расширенные настройки.", message);
+            Assert.False(File.Exists(fileName + ".p7a"));
+        }
+
+        [Fact]
+        public void SignAndCrypt_Debug_AsksBeforeOverwritingTheCopy()
+        {
+            var debug = typeof(MainForm).GetField("elroroDebug", BindingFlags.NonPublic | BindingFlags.Static);
+            var copy = Path.Combine(root, "doc.p7a");
+            File.WriteAllText(copy, "old");
+            debug.SetValue(null, true);
+            try
+            {
+                signWith(null);
+            }
+            finally
+            {
+                debug.SetValue(null, false);
+            }
+
+            Assert.Equal("Файл doc.p7a уже существует.\n\nПерезаписать?", Assert.Single(messages));
+            Assert.Equal("old", File.ReadAllText(copy));
+        }
+    }
+}
