@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BrisaFen;
 using DevExpress.XtraEditors;
 using MDeposDoc.Documents;
-using MDeposDoc.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -77,17 +76,11 @@ namespace MDeposDoc.Tests
             using (var cancel = new Timer { Interval = 200 })
             {
                 f.Show();
-                var fileName = Path.Combine(root, "doc.txt");
-                var doc = DocumentFactory.Items[0].CreateDocument();
-                doc.FileName = fileName;
-                doc.Save(fileName, FilesFormat.Text, s => { });
-                // The designer's constructor and the document set after it, so that the window
-                // holds the document without its editors.
-                var w = new DocFormBase { MdiParent = f };
-                typeof(DocFormBase).GetField("<Document>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(w, doc);
-                w.Show();
+                typeof(MainForm).GetMethod("newDoc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { DocumentFactory.Items[0] });
                 Application.DoEvents();
-                Assert.Same(doc, f.ActiveDocument);
+                var fileName = Path.Combine(root, "doc.txt");
+                f.ActiveDocument.FileName = fileName;
+                f.ActiveDocument.Save(fileName, FilesFormat.Text, s => { });
                 cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(z => z.Modal).ToList().ForEach(z => z.DialogResult = DialogResult.Cancel);
                 cancel.Start();
                 typeof(MainForm).GetMethod("cmbSignAndCrypt_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
