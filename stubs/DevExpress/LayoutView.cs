@@ -290,12 +290,9 @@ namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Layout.Events
 {
-    public class LayoutViewCustomRowCellEditEventArgs : EventArgs
+    public class LayoutViewCustomRowCellEditEventArgs : Grid.CustomRowCellEditEventArgs
     {
-        public LayoutViewCustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public RepositoryItem RepositoryItem { get; set; }
+        public LayoutViewCustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column, item) { }
     }
 
     public delegate void LayoutViewCustomRowCellEditEventHandler(object sender, LayoutViewCustomRowCellEditEventArgs e);
