@@ -85,6 +85,11 @@ namespace MDeposDoc
             {
                 voc = value;
                 vocBindingSource.DataSource = voc;
+                // Mono drops the lists' data members while the source is only the designer's
+                // type, so they are set again now that it holds the settings.
+                orgBindingSource.DataMember = "Organizers";
+                secsBindingSource.DataMember = "Secs";
+                membersBindingSource.DataMember = "Members";
 
                 // Any format other than CSV shows XML, matching how updateFilesFormat writes it
                 // back.

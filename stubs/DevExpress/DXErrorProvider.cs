@@ -54,13 +54,23 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             providers[control] = this;
             if (ValidationMode == ValidationMode.Auto)
                 control.Validating += (s, e) => Validate(control);
+            // The error icon is shown only while its editor is (another tab page hides both).
+            control.VisibleChanged += (s, e) => { if (errors.Contains(control)) show(control); };
+        }
+
+        private readonly HashSet<Control> errors = new HashSet<Control>();
+
+        private void show(Control control)
+        {
+            errorProvider.SetError(control, errors.Contains(control) && control.Visible ? rules[control].ErrorText : "");
         }
 
         public bool Validate(Control control)
         {
             if (!rules.TryGetValue(control, out var rule)) return true;
             var valid = rule.Validate(control, (control as BaseEdit)?.EditValue ?? control.Text);
-            errorProvider.SetError(control, valid ? "" : rule.ErrorText);
+            if (valid) errors.Remove(control); else errors.Add(control);
+            show(control);
             return valid;
         }
 

@@ -411,6 +411,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(List is IBindingList list)) return;
             list.AddNew();
             (list as ICancelAddNew)?.EndNew(list.Count - 1);
+            // Mono does not report the first row of a list as the current one, so lists bound to the current row would not follow.
+            if (list.Count == 1) (list as BindingSource)?.ResetBindings(false);
             FocusedRowHandle = list.Count - 1;
         }
 

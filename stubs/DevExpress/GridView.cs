@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView
     {
-        public bool ColumnAutoWidth { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowGroupPanel { get; set; }
@@ -160,7 +160,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected internal override void DataSourceChanged()
         {
             if (GridControl == null) return;
+            if (dgv.DataSource is IBindingList old) old.ListChanged -= list_ListChanged;
             dgv.DataSource = GridControl.DataSource;
+            if (dgv.DataSource is IBindingList list) list.ListChanged += list_ListChanged;
+            ColumnsChanged();
+        }
+
+        private string itemProperties;
+
+        /// <summary>
+        /// Mono's DataGridView finds the columns' properties only when bound, so a list that changes its item type (a
+        /// detail list following its master row) gets its columns again.
+        /// </summary>
+        private void list_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset) return;
+            var names = string.Join(",", ListBindingHelper.GetListItemProperties(dgv.DataSource).Cast<PropertyDescriptor>().Select(z => z.Name));
+            if (names == itemProperties) return;
+            itemProperties = names;
             ColumnsChanged();
         }
 
@@ -332,6 +349,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void EndDataUpdate()
         {
             if (updating > 0) updating--;
+            // The list behind a binding source may have been refilled in place: its rows are read again.
+            if (updating == 0) (GridControl?.DataSource as BindingSource)?.ResetBindings(false);
             dgv.Invalidate();
         }
 

@@ -46,7 +46,7 @@ namespace DevExpress.XtraLayout
         public string IconToolTipTitle { get; set; }
     }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         private LayoutVisibility visibility;
         private string text;
@@ -91,6 +91,9 @@ namespace DevExpress.XtraLayout
             while (root.Parent != null) root = root.Parent;
             root.Owner?.UpdateItems();
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         /// <summary>The item's place in the layout control's coordinates.</summary>
         internal Point AbsoluteLocation => Parent == null ? Location : new Point(Parent.AbsoluteLocation.X + Location.X, Parent.AbsoluteLocation.Y + Location.Y);
@@ -224,6 +227,8 @@ namespace DevExpress.XtraLayout
         private LayoutControlGroup root;
         private readonly List<Control> extras = new List<Control>();
         private bool initializing;
+        // The form's auto-scaling moves and sizes the controls; the items' designer sizes follow by this factor.
+        private SizeF scale = new SizeF(1, 1);
 
         public LayoutControl()
         {
@@ -246,6 +251,30 @@ namespace DevExpress.XtraLayout
         }
 
         public void BeginInit() { initializing = true; }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            scale = new SizeF(scale.Width * factor.Width, scale.Height * factor.Height);
+            base.ScaleControl(factor, specified);
+        }
+
+        /// <summary>A designer position in the control's (scrolled) client coordinates, as its controls have.</summary>
+        private Point scaled(Point p) => new Point((int)(p.X * scale.Width) + AutoScrollPosition.X, (int)(p.Y * scale.Height) + AutoScrollPosition.Y);
+
+        /// <summary>A bordered group's frame: around its controls and their captions, with room for its own caption.</summary>
+        private Rectangle frame(LayoutControlGroup group)
+        {
+            var bounds = all(group).OfType<LayoutControlItem>().Where(z => z.Control != null).Select(z =>
+            {
+                var b = z.Control.Bounds;
+                var text = z.TextVisible && !string.IsNullOrEmpty(z.Text) && z.TextLocation != Locations.Top ? (int)(z.TextSize.Width * scale.Width) + 5 : 0;
+                return Rectangle.FromLTRB(b.Left - text, b.Top, b.Right, b.Bottom);
+            }).ToList();
+            if (bounds.Count == 0)
+                return new Rectangle(scaled(group.AbsoluteLocation), new Size((int)(group.Size.Width * scale.Width), (int)(group.Size.Height * scale.Height)));
+            var r = bounds.Aggregate(Rectangle.Union);
+            return Rectangle.FromLTRB(r.Left - 8, r.Top - Font.Height - 12, r.Right + 8, r.Bottom + 8);
+        }
 
         public void EndInit()
         {
@@ -296,7 +325,7 @@ namespace DevExpress.XtraLayout
                 }
                 if (item is TabbedControlGroup tg && shown(tg))
                 {
-                    var strip = new ToolStrip { Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden, Location = tg.AbsoluteLocation, AutoSize = true };
+                    var strip = new ToolStrip { Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden, Location = scaled(tg.AbsoluteLocation), AutoSize = true };
                     foreach (LayoutControlGroup page in tg.TabPages)
                     {
                         var p = page;
@@ -308,11 +337,10 @@ namespace DevExpress.XtraLayout
                 }
                 if (item is LayoutControlGroup g && g.CustomHeaderButtons.Count > 0 && shown(g))
                 {
-                    var loc = g.AbsoluteLocation;
                     foreach (var hb in g.CustomHeaderButtons.Where(z => z.Visible))
                     {
                         var btn = hb;
-                        var b = new Button { Text = "×", Size = new Size(22, 22), Location = new Point(loc.X + g.Size.Width - 26, loc.Y + 2), Enabled = btn.Enabled, FlatStyle = FlatStyle.Flat };
+                        var b = new Button { Text = "×", Size = new Size(22, 22), Tag = g, Enabled = btn.Enabled, FlatStyle = FlatStyle.Flat };
                         b.Click += (s, e) => g.RaiseCustomButtonClick(btn);
                         extras.Add(b);
                     }
@@ -327,29 +355,41 @@ namespace DevExpress.XtraLayout
             Invalidate();
         }
 
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            // Header buttons sit at the top right of their group's frame, which follows the controls.
+            foreach (var group in extras.Where(z => z.Tag is LayoutControlGroup).GroupBy(z => (LayoutControlGroup)z.Tag))
+            {
+                var f = frame(group.Key);
+                var i = 0;
+                foreach (var b in group)
+                    b.Location = new Point(f.Right - 26 * ++i, f.Top + 2);
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             if (root == null) return;
             var g = e.Graphics;
-            g.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
             foreach (var item in all(root).Where(shown))
             {
                 if (string.IsNullOrEmpty(item.Text) || !item.TextVisible) continue;
                 if (item is LayoutControlItem li && li.Control != null)
                 {
-                    var x = li.TextLocation == Locations.Top ? li.Control.Left : li.Control.Left - (li.TextSize.Width > 0 ? li.TextSize.Width : (int)g.MeasureString(li.Text, Font).Width) - 5;
+                    var x = li.TextLocation == Locations.Top ? li.Control.Left : li.Control.Left - (li.TextSize.Width > 0 ? (int)(li.TextSize.Width * scale.Width) : (int)g.MeasureString(li.Text, Font).Width) - 5;
                     var y = li.TextLocation == Locations.Top ? li.Control.Top - Font.Height - 3 : li.Control.Top + 3;
                     TextRenderer.DrawText(g, li.Text, Font, new Point(x, y), li.Control.Enabled ? ForeColor : SystemColors.GrayText);
                 }
                 else if (item is SimpleLabelItem)
-                    TextRenderer.DrawText(g, item.Text, Font, item.AbsoluteLocation + new Size(5, 5), ForeColor);
+                    TextRenderer.DrawText(g, item.Text, Font, scaled(item.AbsoluteLocation) + new Size(5, 5), ForeColor);
                 else if (item is LayoutControlGroup lg && lg.GroupBordersVisible && !(lg.Parent is TabbedControlGroup))
                 {
-                    var loc = lg.AbsoluteLocation;
+                    var r = frame(lg);
                     using (var f = new Font(Font, FontStyle.Bold))
-                        TextRenderer.DrawText(g, lg.Text, f, new Point(loc.X + 5, loc.Y + 5), ForeColor);
-                    g.DrawRectangle(SystemPens.ControlDark, loc.X + 1, loc.Y + 1, Math.Max(lg.Size.Width - 3, 1), Math.Max(lg.Size.Height - 3, 1));
+                        TextRenderer.DrawText(g, lg.Text, f, new Point(r.X + 5, r.Y + 5), ForeColor);
+                    g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, Math.Max(r.Width - 1, 1), Math.Max(r.Height - 1, 1));
                 }
             }
         }
