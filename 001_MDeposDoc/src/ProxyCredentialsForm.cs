@@ -1,16 +1,15 @@
-using System;
+using DevExpress.XtraEditors;
 
 namespace MDeposDoc
 {
-    public class ProxyCredentialsForm : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// Пользователь и пароль для прокси-сервера, который требует авторизации
+    /// </summary>
+    public partial class ProxyCredentialsForm : XtraForm
     {
-        public DevExpress.XtraEditors.TextEdit edtUser;
-        public DevExpress.XtraEditors.TextEdit edtPassword;
-        public DevExpress.XtraEditors.CheckEdit cbStorePassword;
-
         public ProxyCredentialsForm()
         {
-            throw new NotImplementedException("issue 7: proxy credentials form");
+            InitializeComponent();
         }
     }
 }
