@@ -68,13 +68,11 @@ namespace StubServers
 
         public void Handle(Stream stream)
         {
-            var req = HttpRequest.Read(stream);
+            // The 407 keeps the connection open, as a client that answers it may send its retry on the same one.
+            HttpRequest req;
+            while ((req = HttpRequest.Read(stream)) != null && !Program.IsBasic(req["Proxy-Authorization"], user, password))
+                Program.Write(stream, "HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"stub proxy\"\r\nContent-Length: 0\r\n\r\n");
             if (req == null) return;
-            if (!Program.IsBasic(req["Proxy-Authorization"], user, password))
-            {
-                HttpRequest.Respond(stream, 407, "Proxy Authentication Required", "proxy credentials required", "Proxy-Authenticate: Basic realm=\"stub proxy\"");
-                return;
-            }
             if (!Uri.TryCreate(req.Target, UriKind.Absolute, out var uri) || uri.Scheme != "http")
             {
                 HttpRequest.Respond(stream, 400, "Bad Request", "only absolute http URLs are passed on");
