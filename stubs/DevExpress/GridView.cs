@@ -202,6 +202,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     col.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                     col.Resizable = c.OptionsColumn.AllowSize && OptionsCustomization.AllowColumnResizing ? DataGridViewTriState.True : DataGridViewTriState.False;
+                    // With automatic widths the columns share the grid by their widths; a fixed-width column keeps its own.
+                    if (c.OptionsColumn.FixedWidth) col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    else col.FillWeight = col.Width;
                     dgv.Columns.Add(col);
                 }
                 dgv.RowHeadersVisible = OptionsView.ShowIndicator;
