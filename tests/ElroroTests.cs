@@ -7,7 +7,6 @@ using BrisaFen;
 using BrisaFen.Classes;
 using BrisaFen.Enums;
 using BrisaFen.Structs;
-using Microsoft.Win32;
 using Xunit;
 
 namespace MDeposDoc.Tests
@@ -22,36 +21,14 @@ namespace MDeposDoc.Tests
         private const string DepoExtUsage = "1.3.6.1.4.1.5147.11.1.2";
         private const string DepoInn = "INN=007702077840";
 
-        private readonly string root = Path.Combine(Path.GetTempPath(), "ElroroTests" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> keys = new List<string>();
+        private readonly TestProfiles profiles = new TestProfiles("ElroroTests");
+        private string root => profiles.Root;
 
-        public void Dispose()
-        {
-            keys.ForEach(k => Registry.CurrentUser.DeleteSubKeyTree(k, false));
-            Directory.Delete(root, true);
-        }
+        public void Dispose() => profiles.Dispose();
 
         private static string cert(string serial, string subject, string extUsages)
         {
             return $"{serial}\tCN=Test CA\t{subject}\t{extUsages}";
-        }
-
-        private ElroroProfile makeProfile(string name, string own, params string[] others)
-        {
-            var dir = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
-            File.WriteAllText(Path.Combine(dir, "local.pse"), own + "\n");
-            File.WriteAllLines(Path.Combine(dir, "local.gdbm"), others);
-            var profileName = Path.GetFileName(root) + name;
-            var key = @"Software\Elroro\xpki\Profiles\" + profileName;
-            using (var k = Registry.CurrentUser.CreateSubKey(key))
-            {
-                k.SetValue("ProfileName", profileName);
-                k.SetValue("BasePath", dir);
-            }
-            keys.Add(key);
-            var profiles = new ElroroProfiles();
-            profiles.Load();
-            return profiles.Single(p => p.ProfileName == profileName);
         }
 
         // The template as MainForm builds it: subject text and one extended key usage.
@@ -71,8 +48,8 @@ namespace MDeposDoc.Tests
         {
             var sender = cert("0A", "CN=Sender, INN=007701234567", "1.3.6.1.5.5.7.3.4");
             var receiver = cert("0B", "CN=Depo, " + DepoInn, DepoExtUsage);
-            var senderProfile = makeProfile("Sender", sender, receiver);
-            var receiverProfile = makeProfile("Receiver", receiver, sender);
+            var senderProfile = profiles.Make("Sender", sender, receiver);
+            var receiverProfile = profiles.Make("Receiver", receiver, sender);
             var content = new byte[] { 0x41, 0x0A, 0x0A, 0x00, 0xC4, 0xEE, 0xEA, 0xFF };
             var plain = Path.Combine(root, "doc.txt");
             var coded = plain + ".p7a";
@@ -98,7 +75,7 @@ namespace MDeposDoc.Tests
         [Fact]
         public void Find_GivesOwnThenOthersMatchingSubjectAndExtUsage()
         {
-            var profile = makeProfile("Find",
+            var profile = profiles.Make("Find",
                 cert("01", "CN=Own, " + DepoInn, DepoExtUsage),
                 cert("02", "CN=Signing only, " + DepoInn, "1.3.6.1.5.5.7.3.4"),
                 cert("03", "CN=Longer INN, INN=0077020778401", DepoExtUsage),
@@ -118,7 +95,7 @@ namespace MDeposDoc.Tests
         [Fact]
         public void Start_WithoutLocalStore_ThrowsItsMessage()
         {
-            var profile = makeProfile("NoStore", cert("01", "CN=Own, " + DepoInn, DepoExtUsage));
+            var profile = profiles.Make("NoStore", cert("01", "CN=Own, " + DepoInn, DepoExtUsage));
             File.Delete(Path.Combine(profile.BasePath, "local.gdbm"));
 
             using (var elroro = new Elroro())

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BrisaFen;
 using DevExpress.XtraEditors;
 using MDeposDoc.Documents;
-using Microsoft.Win32;
 using Xunit;
 
 namespace MDeposDoc.Tests
@@ -21,8 +20,8 @@ namespace MDeposDoc.Tests
         private const string Sender = "0A\tCN=Test CA\tCN=Sender, INN=007701234567\t1.3.6.1.5.5.7.3.4";
         private const string Receiver = "0B\tCN=Test CA\tCN=Depo, INN=007702077840\t1.3.6.1.4.1.5147.11.1.2";
 
-        private readonly string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SignTests" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly List<string> keys = new List<string>();
+        private readonly TestProfiles profiles = new TestProfiles("SignTests");
+        private string root => profiles.Root;
         private readonly MDeposVocs savedVocs = MainForm.Vocs;
         private readonly List<string> messages = new List<string>();
 
@@ -40,28 +39,7 @@ namespace MDeposDoc.Tests
             using (MainForm.Vocs.Elroro) { }
             MainForm.Vocs = savedVocs;
             XtraMessageBox.Answer = null;
-            keys.ForEach(k => Registry.CurrentUser.DeleteSubKeyTree(k, false));
-            Elroro.Profiles.Clear();
-            Elroro.Profiles.Load();
-            Directory.Delete(root, true);
-        }
-
-        private ElroroProfile makeProfile(string name, string own, params string[] others)
-        {
-            var dir = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
-            File.WriteAllText(Path.Combine(dir, "local.pse"), own + "\n");
-            File.WriteAllLines(Path.Combine(dir, "local.gdbm"), others);
-            var profileName = Path.GetFileName(root) + name;
-            var key = @"Software\Elroro\xpki\Profiles\" + profileName;
-            using (var k = Registry.CurrentUser.CreateSubKey(key))
-            {
-                k.SetValue("ProfileName", profileName);
-                k.SetValue("BasePath", dir);
-            }
-            keys.Add(key);
-            Elroro.Profiles.Clear();
-            Elroro.Profiles.Load();
-            return Elroro.Profiles.Single(p => p.ProfileName == profileName);
+            profiles.Dispose();
         }
 
         /// <summary>
@@ -91,8 +69,8 @@ namespace MDeposDoc.Tests
         [Fact]
         public void SignAndCrypt_WritesP7aForTheReceiver()
         {
-            var senderProfile = makeProfile("Sender", Sender, Receiver);
-            var receiverProfile = makeProfile("Receiver", Receiver, Sender);
+            var senderProfile = profiles.Make("Sender", Sender, Receiver);
+            var receiverProfile = profiles.Make("Receiver", Receiver, Sender);
 
             var fileName = signWith(senderProfile.ProfileName);
 
@@ -110,7 +88,7 @@ namespace MDeposDoc.Tests
         [Fact]
         public void SignAndCrypt_NoMatchingCertificate_ShowsMessage()
         {
-            var profile = makeProfile("Alone", Sender, "0C\tCN=Test CA\tCN=Other, INN=007702077840\t1.3.6.1.5.5.7.3.4");
+            var profile = profiles.Make("Alone", Sender, "0C\tCN=Test CA\tCN=Other, INN=007702077840\t1.3.6.1.5.5.7.3.4");
 
             var fileName = signWith(profile.ProfileName);
 
