@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using MDeposDoc.Documents;
 using MDeposDoc.Forms;
 using Xunit;
@@ -106,6 +107,7 @@ namespace MDeposDoc.Tests
                 Assert.Equal(Path.GetFileNameWithoutExtension(d.GenFileName()), f.ActiveDocumentForm.Text);
                 // An empty row, which the schema does not accept.
                 d.Items.AddNew();
+                field<TextEdit>(f.ActiveDocumentForm, "edtRemarks", typeof(DocFormBase)).Controls[0].Text = "Remark A";
                 string offeredName = null;
                 var offeredFilter = 0;
                 var prompt = "";
@@ -119,7 +121,10 @@ namespace MDeposDoc.Tests
                 Assert.Equal(1, offeredFilter);
                 Assert.Contains("Использовать эту папку по умолчанию?", prompt);
                 Assert.StartsWith("<", File.ReadAllText(fileName).TrimStart('\uFEFF'));
-                Assert.Contains(d.DocumentErrors, z => z.Tag == "XSD");
+                var xsdRow = d.DocumentErrors.IndexOf(d.DocumentErrors.Single(z => z.Tag == "XSD"));
+                var errors = field<GridView>(f.ActiveDocumentForm, "viewErrors", typeof(DocFormBase)).DataGridView;
+                Assert.StartsWith("Внимание! Документ не прошел проверку", (string)errors.Rows[xsdRow].Cells["colMessage"].FormattedValue);
+                Assert.Contains("REMARKS=\"Remark A\"", File.ReadAllText(fileName));
                 var saved = MDeposVocs.Load();
                 Assert.Equal(other, saved.FilesPath);
                 Assert.Equal(fileName, saved.FilesMRU.First());
@@ -149,6 +154,7 @@ namespace MDeposDoc.Tests
         public void BrokenFile_ShowsTheFieldWithItsLineAndColumn()
         {
             var fileName = Path.Combine(dir, "doc.txt");
+            var xmlName = Path.Combine(dir, "doc.xml");
             File.WriteAllText(fileName, "11.03.2024\tx1\tMB0000000001\t10\t\r\n", Encoding.GetEncoding(1251));
             using (var f = start(new MDeposVocs { FilesPath = dir }))
             {
@@ -161,6 +167,12 @@ namespace MDeposDoc.Tests
                 Assert.Contains("Строка: 1. Столбец: 2.", XtraMessageBox.LastText);
                 Assert.Empty(f.MdiChildren);
                 Assert.Empty(MainForm.Vocs.FilesMRU);
+
+                // A broken XML file: its line is shown whole.
+                File.WriteAllText(xmlName, "<DOCUMENT DOCDATE=\"2024-03-11\" FILENUM=\"1\" USERID=\"MB0000000001\" DOCTYPE=\"10\">\r\n  <RECORD AUCTION_ID=\"2O0\" />\r\n</DOCUMENT>");
+                answer(field<OpenFileDialog>(f, "ofd"), xmlName, 2);
+                field<BarButtonItem>(f, "btnLoad").PerformClick();
+                Assert.Contains("<RECORD AUCTION_ID=\"2O0\" />\n\nСтрока: 2. Столбец: 11.", XtraMessageBox.LastText);
             }
         }
 

@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
     {
         public static bool AllowHtmlText { get; set; }
 
-        /// <summary>Text of the last message shown, with its tags stripped.</summary>
+        /// <summary>Text of the last message shown, without its formatting tags.</summary>
         public static string LastText { get; private set; }
 
         /// <summary>When set, answers in place of the dialog (given the text and caption).</summary>
@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            LastText = Regex.Replace(text ?? "", "<[^>]+>", "");
+            LastText = HtmlText.Plain(text);
             return Answer != null ? Answer(LastText, caption) : MessageBox.Show(LastText, caption, buttons, icon);
         }
 
@@ -52,6 +52,14 @@ namespace DevExpress.XtraEditors
         {
             return Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
         }
+    }
+
+    /// <summary>Text with the formatting tags of DevExpress's HTML drawing: a line break for br, the others left out.</summary>
+    internal static class HtmlText
+    {
+        public static string Plain(string text) =>
+            Regex.Replace(Regex.Replace(text ?? "", @"<\s*br\s*/?\s*>", Environment.NewLine, RegexOptions.IgnoreCase),
+                @"<\s*/?\s*(b|i|u|s|color|size)\b[^>]*>", "", RegexOptions.IgnoreCase);
     }
 
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
@@ -145,7 +153,7 @@ namespace DevExpress.XtraEditors
         public TextEdit()
         {
             textBox = new TextBox();
-            textBox.TextChanged += (s, e) => { if (!updating) SetValueFromEditor(ParseText(textBox.Text)); };
+            textBox.TextChanged += (s, e) => { if (!updating) SetValueFromEditor(ParseText(textBox.Text)); OnTextChanged(e); };
             textBox.Leave += (s, e) => UpdateEditor();
             Host(textBox);
             Properties.PropertiesChanged += (s, e) =>
