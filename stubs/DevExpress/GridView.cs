@@ -237,10 +237,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || !(column(e.ColumnIndex) is GridColumn c)) return;
             var rs = new RowStyleEventArgs(e.RowIndex, dgv.CurrentCell?.RowIndex == e.RowIndex ? GridRowCellState.Focused | GridRowCellState.Selected : GridRowCellState.Default);
             RowStyle?.Invoke(this, rs);
-            if (rs.Appearance.BackColor != Color.Empty) e.CellStyle.BackColor = rs.Appearance.BackColor;
-            // Only a high-priority row style overrides the look of the selected cell.
-            if (rs.HighPriority && rs.Appearance.BackColor != Color.Empty)
-                (e.CellStyle.SelectionBackColor, e.CellStyle.SelectionForeColor) = (rs.Appearance.BackColor, e.CellStyle.ForeColor);
+            if (rs.Appearance.BackColor != Color.Empty)
+            {
+                e.CellStyle.BackColor = rs.Appearance.BackColor;
+                // Only a high-priority row style overrides the look of the selected cell.
+                if (rs.HighPriority) (e.CellStyle.SelectionBackColor, e.CellStyle.SelectionForeColor) = (rs.Appearance.BackColor, e.CellStyle.ForeColor);
+            }
             if (c.ColumnEdit is RepositoryItemCheckEdit) return;
             var item = GetRow(e.RowIndex);
             var value = item == null ? e.Value : TypeDescriptor.GetProperties(item)[c.FieldName]?.GetValue(item);
