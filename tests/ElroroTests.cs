@@ -93,6 +93,27 @@ namespace MDeposDoc.Tests
         }
 
         [Fact]
+        public void UpdateCertStruct_GivesNativeCodeTheEditedExtUsages()
+        {
+            const string signing = "1.3.6.1.5.5.7.3.4";
+            var profile = profiles.Make("Update",
+                cert("01", "CN=Own, " + DepoInn, DepoExtUsage),
+                cert("02", "CN=Depo, " + DepoInn, signing + "," + DepoExtUsage));
+
+            using (var elroro = new Elroro())
+            {
+                elroro.Start(profile);
+                var template = find(elroro, DepoInn, DepoExtUsage)[0];
+                template.ExtKeyUsage.Add(new ExtKeyUsage { OID = signing });
+                template.UpdateCertStruct();
+                var fp = new FindParams { Flag = FindFlag.All, Info = Elroro.AllInfo, CertTemplate = template.CertificateStruct };
+                fp.CertTemplate.Fields = CertInfo.ExtKeyUsage;
+
+                Assert.Equal(new[] { "02" }, elroro.Find(fp).Select(c => c.SerialNumber));
+            }
+        }
+
+        [Fact]
         public void Start_WithoutLocalStore_ThrowsItsMessage()
         {
             var profile = profiles.Make("NoStore", cert("01", "CN=Own, " + DepoInn, DepoExtUsage));

@@ -64,6 +64,7 @@ namespace BrisaFen
         private readonly DSignAndEncryptFile signAndEncryptFile;
         private readonly DDecryptAndVerifyFile decryptAndVerifyFile;
         private readonly DFreeMem freeMem;
+        private readonly DFreeDecryptResult freeDecryptResult;
 
         public static ElroroProfiles Profiles { get; private set; }
 
@@ -97,13 +98,14 @@ namespace BrisaFen
             
 
             // A missing export makes GetProcAddress return zero and this conversion throw, so the
-            // native library must export all seven entry points.
+            // native library must export all eight entry points.
             Init = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_Initialize"), typeof (DInit)) as DInit;
             InitEx = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_InitializeEx"), typeof (DInitEx)) as DInitEx;
             findDel = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_FindCert"), typeof (DFind)) as DFind;
             signAndEncryptFile = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_SignAndEncryptFile"), typeof (DSignAndEncryptFile)) as DSignAndEncryptFile;
             decryptAndVerifyFile = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_DecryptAndVerifyFile"), typeof (DDecryptAndVerifyFile)) as DDecryptAndVerifyFile;
             freeMem = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_FreeMem"), typeof (DFreeMem)) as DFreeMem;
+            freeDecryptResult = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_FreeDecryptResult"), typeof (DFreeDecryptResult)) as DFreeDecryptResult;
             Uninitialize = Marshal.GetDelegateForFunctionPointer(GetProcAddress(ptr, "VCERT_Uninitialize"), typeof (DUninitialize)) as DUninitialize;
         }
 
@@ -238,10 +240,18 @@ namespace BrisaFen
 
             encodeParams.Flag = 9;
             encodeParams.CertId = IntPtr.Zero;
-            // The unmanaged receiver block is not released after this call, including when the
-            // call throws.
-            checkVCERTResult(signAndEncryptFile(ctx, ref signParams, ref encodeParams, inFile, outFile));
-
+            // The unmanaged receiver block and the strings copied into it are released after this
+            // call, including when the call throws.
+            try
+            {
+                checkVCERTResult(signAndEncryptFile(ctx, ref signParams, ref encodeParams, inFile, outFile));
+            }
+            finally
+            {
+                for (int i = 0; i < l.Count; i++)
+                    Marshal.DestroyStructure(encodeParams.Receivers + i * Marshal.SizeOf(typeof (CertificateStruct)), typeof (CertificateStruct));
+                Marshal.FreeHGlobal(encodeParams.Receivers);
+            }
         }
 
         /// <summary>
@@ -320,8 +330,9 @@ namespace BrisaFen
             checkVCERTResult(
             decryptAndVerifyFile(ctx, ref decryptParams, ref verifyParams, codedFileName, plainFileName, ref decryptResult, ref verifyResult));
            var verifyStatus= doVerify(verifyResult);
-            // decryptResult is not passed to a free routine here.
             handleDecryptResult(decryptResult,senderCertificate);
+            // The decrypt result is released with the library's own routine.
+            checkVCERTResult(freeDecryptResult(ctx, ref decryptResult));
 
             return verifyStatus;
         }

@@ -40,7 +40,7 @@ namespace BrisaFen
         /// </summary>
         public  void Load()
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Elroro\xpki\Profiles\");
+            using RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Elroro\xpki\Profiles\");
             // Without the registry key, the list and CurSelId stay as they were.
             if (rk == null)
                 return;
@@ -49,7 +49,7 @@ namespace BrisaFen
             CurSelId = (int)rk.GetValue("CurSel", 0);
             rk.GetSubKeyNames().ToList().ForEach((z) =>
             {
-                RegistryKey p = rk.OpenSubKey(z);
+                using RegistryKey p = rk.OpenSubKey(z);
                 ElroroProfile profile = new ElroroProfile()
                 {
                     BasePath = p?.GetValue("BasePath")?.ToString(),

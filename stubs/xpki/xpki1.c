@@ -1,4 +1,4 @@
-/* Stand-in for the native crypto provider xpki1.dll: the seven exports BrisaFen.Elroro calls, with
+/* Stand-in for the native crypto provider xpki1.dll: the eight exports BrisaFen.Elroro calls, with
    the struct layouts of 002_BrisaFen/src/Structs. A profile folder keeps its own certificate in
    local.pse and the others in local.gdbm, a certificate a line ('#' starts a comment):
        serial <TAB> issuer <TAB> subject <TAB> extended key usage OIDs, comma-separated
@@ -464,7 +464,8 @@ uint32_t VCERT_DecryptAndVerifyFile(uint32_t ctx, const DecryptParams *dp, const
     }
     st->Certificate = malloc(sizeof *st->Certificate);
     fill(st->Certificate, k, vp->Info);
-    /* the marshaller frees the strings of the decrypt result it copies back */
+    /* the marshaller frees the strings of the decrypt result it copies back; VCERT_FreeDecryptResult
+       frees those of the copy it is handed */
     fill(dr, k, dp->Info);
     dr->SerialNumber = strdup(k->serial);
     dr->Issuer = strdup(k->issuer);
@@ -478,6 +479,17 @@ uint32_t VCERT_DecryptAndVerifyFile(uint32_t ctx, const DecryptParams *dp, const
 uint32_t VCERT_FreeMem(uint32_t ctx, void *p)
 {
     free(p);
+    return E_OK;
+}
+
+uint32_t VCERT_FreeDecryptResult(uint32_t ctx, CertificateStruct *dr)
+{
+    if (!get(ctx))
+        return E_INVALID_CONTEXT;
+    free(dr->SerialNumber);
+    free(dr->Issuer);
+    free(dr->Subject);
+    memset(dr, 0, sizeof *dr);
     return E_OK;
 }
 

@@ -175,7 +175,9 @@ namespace BrisaFen.Classes
             CertificateStruct cs = (CertificateStruct)boxed;
             // Each call allocates new native blocks; earlier blocks are not released here.
             cs.ExtKeyUsage = updateStructList<ExtKeyUsageStruct, ExtKeyUsage>(ExtKeyUsage);
+            cs.ExtKeyUsageNum = (uint)ExtKeyUsage.Count;
             cs.Policies = updateStructList<PolicyStruct, Policy>(Policies);
+            cs.PolicyNum = (uint)Policies.Count;
             CertificateStruct = cs;
         }
 

@@ -36,11 +36,12 @@ namespace BrisaFen.Structs
         public MemBlk CertHash;
         static IntPtr stringToIntPtr(string s)
         {
-            // Size is the character count plus a terminator, e.g. "AB" takes 3 bytes; the caller
+            // Size is the encoded byte count plus a terminator, e.g. "AB" takes 3 bytes; the caller
             // owns the block and must free it with FreeHGlobal.
-            IntPtr intPtr = Marshal.AllocHGlobal(s.Length + 1);
-            Marshal.Copy(Encoding.Default.GetBytes(s), 0, intPtr, s.Length);
-            IntPtr endpoint = intPtr + s.Length;
+            byte[] bytes = Encoding.Default.GetBytes(s);
+            IntPtr intPtr = Marshal.AllocHGlobal(bytes.Length + 1);
+            Marshal.Copy(bytes, 0, intPtr, bytes.Length);
+            IntPtr endpoint = intPtr + bytes.Length;
             Marshal.WriteByte(endpoint, 0);
             return intPtr;
         }
