@@ -58,7 +58,7 @@ namespace MDeposDoc.Tests
         /// Answers the file dialog when it shows, as a user does: notes what it offers (file name,
         /// filter number), picks the filter, types the name and presses its button.
         /// </summary>
-        private static void answer(FileDialog dialog, string fileName, int filterIndex, Action<string, int> offered = null)
+        internal static void answer(FileDialog dialog, string fileName, int filterIndex, Action<string, int> offered = null)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -13,7 +13,8 @@ namespace MDeposDoc.Tests
 {
     /// <summary>
     /// "Подписать и зашифровать" through MainForm on the xpki1.dll stand-in, with profiles made in
-    /// a temporary folder and registered where the program reads them.
+    /// a temporary folder and registered where the program reads them; the settings folder
+    /// (XDG_CONFIG_HOME under mono) is that folder too.
     /// </summary>
     public class SignTests : IDisposable
     {
@@ -24,9 +25,12 @@ namespace MDeposDoc.Tests
         private string root => profiles.Root;
         private readonly MDeposVocs savedVocs = MainForm.Vocs;
         private readonly List<string> messages = new List<string>();
+        private int cancelledDialogs;
+        private readonly string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
         public SignTests()
         {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
             XtraMessageBox.Answer = (text, caption) =>
             {
                 messages.Add(text);
@@ -39,15 +43,17 @@ namespace MDeposDoc.Tests
             using (MainForm.Vocs.Elroro) { }
             MainForm.Vocs = savedVocs;
             XtraMessageBox.Answer = null;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfig);
             profiles.Dispose();
         }
 
         /// <summary>
-        /// Opens the main window with a new saved auction-parameters document under root, signs it
-        /// by the button's handler with the profile, and gives the document's file name. The save
-        /// dialog that signing opens is cancelled, so the file as saved is signed.
+        /// Opens the main window with a new auction-parameters document under root, signs it by the
+        /// button's handler with the profile, and gives the document's file name. A saved document's
+        /// save dialog that signing opens is cancelled, so the file as saved is signed; an unsaved
+        /// one's first save dialog is answered with the file name, and any later one cancelled.
         /// </summary>
-        private string signWith(string profileName)
+        private string signWith(string profileName, bool saved = true)
         {
             MainForm.Vocs = new MDeposVocs { UseElroro = true, ElroroProfile = profileName, EDOEmail = "edo@depo.test", FilesPath = root };
             using (var f = new MainForm())
@@ -57,9 +63,18 @@ namespace MDeposDoc.Tests
                 typeof(MainForm).GetMethod("newDoc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { DocumentFactory.Items[0] });
                 Application.DoEvents();
                 var fileName = Path.Combine(root, "doc.txt");
-                f.ActiveDocument.FileName = fileName;
-                f.ActiveDocument.Save(fileName, FilesFormat.Text, s => { });
-                cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(z => z.Modal).ToList().ForEach(z => z.DialogResult = DialogResult.Cancel);
+                var answered = saved;
+                if (saved)
+                {
+                    f.ActiveDocument.FileName = fileName;
+                    f.ActiveDocument.Save(fileName, FilesFormat.Text, s => { });
+                }
+                else
+                    MainFormTests.answer((SaveFileDialog)typeof(MainForm).GetField("sfd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), fileName, 1, (n, i) => answered = true);
+                cancel.Tick += (s, e) =>
+                {
+                    if (answered) Application.OpenForms.Cast<Form>().Where(z => z.Modal).ToList().ForEach(z => { z.DialogResult = DialogResult.Cancel; cancelledDialogs++; });
+                };
                 cancel.Start();
                 typeof(MainForm).GetMethod("cmbSignAndCrypt_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
                 return fileName;
@@ -83,6 +98,18 @@ namespace MDeposDoc.Tests
                 Assert.Equal("CN=Sender, INN=007701234567", signer.CertificateStruct.Subject);
             }
             Assert.Equal(File.ReadAllBytes(fileName), File.ReadAllBytes(decoded));
+        }
+
+        [Fact]
+        public void SignAndCrypt_NewDocument_AsksForItsFileOnce()
+        {
+            var profile = profiles.Make("Sender", Sender, Receiver);
+
+            var fileName = signWith(profile.ProfileName, false);
+
+            Assert.Empty(messages);
+            Assert.Equal(0, cancelledDialogs);
+            Assert.True(File.Exists(fileName + ".p7a"));
         }
 
         [Fact]

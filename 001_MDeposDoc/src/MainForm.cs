@@ -506,10 +506,18 @@ namespace MDeposDoc
                 ekus.OID = Vocs.ElroroExtUsage;
                 fp.CertTemplate.ExtKeyUsageNum = 1;
                 // The unmanaged block holds the single key usage entry counted in ExtKeyUsageNum.
-                // It is not released in this method.
+                // It is released once the search is done.
                 fp.CertTemplate.ExtKeyUsage = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(BrisaFen.Structs.ExtKeyUsageStruct)));
                 Marshal.StructureToPtr(ekus, fp.CertTemplate.ExtKeyUsage, false);
-                crts = Vocs.Elroro.Find(fp);
+                try
+                {
+                    crts = Vocs.Elroro.Find(fp);
+                }
+                finally
+                {
+                    Marshal.DestroyStructure(fp.CertTemplate.ExtKeyUsage, typeof(BrisaFen.Structs.ExtKeyUsageStruct));
+                    Marshal.FreeHGlobal(fp.CertTemplate.ExtKeyUsage);
+                }
             }
             catch (Exception e)
             {
@@ -577,8 +585,10 @@ namespace MDeposDoc
                     else em.Send();
                     break;
                 case EmailType.Smtp:
-                    var cli = new SmtpClient(Vocs.EmailSmtpServer, Vocs.EmailSmtpPort);
-                    var msg1 = new MailMessage(Vocs.EmailSmtpSenderAddress, Vocs.EDOEmail, subject, "");
+                {
+                    // The message disposes its attachment, so the file is not held open.
+                    using var cli = new SmtpClient(Vocs.EmailSmtpServer, Vocs.EmailSmtpPort);
+                    using var msg1 = new MailMessage(Vocs.EmailSmtpSenderAddress, Vocs.EDOEmail, subject, "");
                     var att = new System.Net.Mail.Attachment(fileName, System.Net.Mime.MediaTypeNames.Application.Octet);
                     msg1.Attachments.Add(att);
                     if (!string.IsNullOrEmpty(Vocs.EmailSmtpPassword))
@@ -595,6 +605,7 @@ namespace MDeposDoc
                     cli.EnableSsl = Vocs.EmailSmtpUseSSL;
                     cli.Send(msg1);
                     break;
+                }
                 // An unrecognised transport sends nothing and raises no error.
                 default: break;
             }
@@ -613,9 +624,10 @@ namespace MDeposDoc
         private void signCryptAndSend(bool needSend)
         {
             if (ActiveDocument == null) return;
-            // An unsaved document is saved first. If the user cancels and there is still no file,
-            // the operation stops silently.
-            if (!File.Exists(ActiveDocument.FileName))
+            // In debug mode, which copies the file without saving it, an unsaved document is saved
+            // first (signAndCrypt saves it otherwise). If the user cancels and there is still no
+            // file, the operation stops silently.
+            if (elroroDebug && !File.Exists(ActiveDocument.FileName))
             {
                 save();
                 if (!File.Exists(ActiveDocument.FileName)) return;

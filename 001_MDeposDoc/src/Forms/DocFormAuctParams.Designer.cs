@@ -15,11 +15,12 @@ namespace MDeposDoc.Forms
 
     private void InitializeComponent()
     {
+      this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DocFormAuctParams));
       this.riDefaultNumericEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
       this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
       this.standaloneBarDockControl1 = new DevExpress.XtraBars.StandaloneBarDockControl();
-      this.barManager1 = new DevExpress.XtraBars.BarManager();
+      this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
       this.bar1 = new DevExpress.XtraBars.Bar();
       this.bbAUAdd = new DevExpress.XtraBars.BarButtonItem();
       this.bbAURemove = new DevExpress.XtraBars.BarButtonItem();
@@ -29,8 +30,8 @@ namespace MDeposDoc.Forms
       this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
       this.swTimeEditStyle = new DevExpress.XtraBars.BarToggleSwitchItem();
       this.gridItemsCards = new DevExpress.XtraGrid.GridControl();
-      this.itemsBindingSource = new System.Windows.Forms.BindingSource();
-      this.bsAuctionParams = new System.Windows.Forms.BindingSource();
+      this.itemsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+      this.bsAuctionParams = new System.Windows.Forms.BindingSource(this.components);
       this.viewAuctionsCards = new DevExpress.XtraGrid.Views.Layout.LayoutView();
       this.colAuctionId1 = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
       this.colSecId1 = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
@@ -106,13 +107,13 @@ namespace MDeposDoc.Forms
       this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
       this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
       this.layoutViewCard1 = new DevExpress.XtraGrid.Views.Layout.LayoutViewCard();
-      this.vpAuctParams = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider();
-      this.pmGrid = new DevExpress.XtraBars.PopupMenu();
+      this.vpAuctParams = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
+      this.pmGrid = new DevExpress.XtraBars.PopupMenu(this.components);
       this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
       this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
       this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
       this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-      this.imageCollection1 = new DevExpress.Utils.ImageCollection();
+      this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
       this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
       this.sfdWord = new System.Windows.Forms.SaveFileDialog();
       this.layoutViewCard2 = new DevExpress.XtraGrid.Views.Layout.LayoutViewCard();

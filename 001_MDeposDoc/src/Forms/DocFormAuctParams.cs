@@ -237,7 +237,8 @@ namespace MDeposDoc.Forms
     private void viewAuctionsCards_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
     {
       // Card view copy of the table rules: blank preliminary end time for closed auctions and
-      // blank negative deposit days.
+      // blank negative deposit days. The new card has no entry in docParams.Items yet.
+      if (viewAuctionsCards.IsNewItemRow(viewAuctionsCards.GetRowHandle(e.ListSourceRowIndex))) return;
       if (e.Column == colTimePrevOrdersEndCard
           && docParams.Items[e.ListSourceRowIndex].AuctionForm == AuctionForm.Closed)
         e.DisplayText = "";
@@ -344,8 +345,8 @@ namespace MDeposDoc.Forms
           item.TimePrevOrdersEnd = item.TimeOrdersStart.Add(item.Interval1);
           switch (item.AuctionForm) {
             case AuctionForm.Opened:
-              item.TimePrevOrdersEnd = item.TimeOrdersStart.Add(item.Interval2);
-              item.TimeOrdersEnd = item.TimePrevOrdersEnd.Add(item.Interval1);
+              item.TimePrevOrdersEnd = item.TimeOrdersStart.Add(item.Interval1);
+              item.TimeOrdersEnd = item.TimePrevOrdersEnd.Add(item.Interval2);
               break;
             case AuctionForm.Closed:
               item.TimeOrdersEnd = item.TimeOrdersStart.Add(item.Interval2);

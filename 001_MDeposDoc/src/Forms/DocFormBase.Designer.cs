@@ -12,6 +12,7 @@ namespace MDeposDoc.Forms {
         #region Windows Form Designer generated code
 
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DocFormBase));
             this.lcBase = new DevExpress.XtraLayout.LayoutControl();
             this.edtRemarks = new DevExpress.XtraEditors.TextEdit();
@@ -27,16 +28,16 @@ namespace MDeposDoc.Forms {
             this.lciDocType = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciRemarks = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
-            this.ilEmbeddedNavigator = new System.Windows.Forms.ImageList();
-            this.firmsVocBindingSource = new System.Windows.Forms.BindingSource();
+            this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
+            this.ilEmbeddedNavigator = new System.Windows.Forms.ImageList(this.components);
+            this.firmsVocBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.lcDocErrors = new DevExpress.XtraLayout.LayoutControl();
             this.gridErrors = new DevExpress.XtraGrid.GridControl();
-            this.documentErrorBindingSource = new System.Windows.Forms.BindingSource();
+            this.documentErrorBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.viewErrors = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colErrorType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemImageComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.icLogGrid = new DevExpress.Utils.ImageCollection();
+            this.icLogGrid = new DevExpress.Utils.ImageCollection(this.components);
             this.colMessage = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemRichTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemRichTextEdit();
             this.colDocumentItem = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -45,9 +46,9 @@ namespace MDeposDoc.Forms {
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lcgDocErrors = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.ilWarning = new DevExpress.Utils.ImageCollection();
+            this.ilWarning = new DevExpress.Utils.ImageCollection(this.components);
             this.splitterControl1 = new DevExpress.XtraEditors.SplitterControl();
-            this.tmrUpdateErrorsPanel = new System.Windows.Forms.Timer();
+            this.tmrUpdateErrorsPanel = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.lcBase)).BeginInit();
             this.lcBase.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtRemarks.Properties)).BeginInit();

@@ -261,6 +261,7 @@ namespace MDeposDoc.Forms {
             // The error provider is re-bound whenever the binding context changes, so its icons
             // keep tracking the document.
             dxErrorProvider1.UpdateBinding();
+            base.OnBindingContextChanged(e);
         }
 
         private void DocFormBase_Shown(object sender, EventArgs e) {

@@ -17,6 +17,7 @@ namespace MDeposDoc.Forms
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.lcLimits = new DevExpress.XtraLayout.LayoutControl();
             this.edtLimitDate = new DevExpress.XtraEditors.DateEdit();
             this.edtAuctionId = new DevExpress.XtraEditors.SpinEdit();
@@ -28,7 +29,7 @@ namespace MDeposDoc.Forms
             this.lciAuctionId = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciSecId = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciCurrencyId = new DevExpress.XtraLayout.LayoutControlItem();
-            this.itemsBindingSource = new System.Windows.Forms.BindingSource();
+            this.itemsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.gridLimits = new DevExpress.XtraGrid.GridControl();
             this.viewLimits = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colLimitDate = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -17,7 +17,8 @@ namespace MDeposDoc.Forms
 
         private void InitializeComponent()
         {
-            this.itemsBindingSource = new System.Windows.Forms.BindingSource();
+            this.components = new System.ComponentModel.Container();
+            this.itemsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.gridLotSize = new DevExpress.XtraGrid.GridControl();
             this.viewLotSize = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colLotDate = new DevExpress.XtraGrid.Columns.GridColumn();

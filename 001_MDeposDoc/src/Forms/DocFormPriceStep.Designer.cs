@@ -17,7 +17,8 @@ namespace MDeposDoc.Forms
 
         private void InitializeComponent()
         {
-            this.itemsBindingSource = new System.Windows.Forms.BindingSource();
+            this.components = new System.ComponentModel.Container();
+            this.itemsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.gridPriceStep = new DevExpress.XtraGrid.GridControl();
             this.viewPriceStep = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colDeltaDate = new DevExpress.XtraGrid.Columns.GridColumn();
