@@ -1,5 +1,5 @@
 /* Stand-in for the native crypto provider xpki1.dll: the eight exports BrisaFen.Elroro calls, with
-   the struct layouts of 002_BrisaFen/src/Structs. A profile folder keeps its own certificate in
+   the struct layouts of BrisaFen/src/Structs. A profile folder keeps its own certificate in
    local.pse and the others in local.gdbm, a certificate a line ('#' starts a comment):
        serial <TAB> issuer <TAB> subject <TAB> extended key usage OIDs, comma-separated
    SignAndEncryptFile writes a text envelope naming the signer and the receivers, with a digest,
