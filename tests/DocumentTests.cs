@@ -197,8 +197,8 @@ namespace MDeposDoc.Tests
             Assert.Equal(2, ex.LineNo);
             Assert.Equal(colNo, ex.ColNo);
             Assert.Equal(bad, ex.FieldStr);
-            Assert.Equal(bad, ex.DocLine.Substring(ex.ChartStart, ex.FieldStr.Length));
-            Assert.Equal(colNo - 1, ex.DocLine.Substring(0, ex.ChartStart).Count(z => z == '\t'));
+            Assert.Equal(bad, ex.DocLine.Substring(ex.CharStart, ex.FieldStr.Length));
+            Assert.Equal(colNo - 1, ex.DocLine.Substring(0, ex.CharStart).Count(z => z == '\t'));
         }
 
         [Fact]

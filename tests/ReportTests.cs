@@ -90,7 +90,7 @@ namespace MDeposDoc.Tests
                     set(form, "docParams", doc);
                     set(form, "sfdWord", sfdWord);
                     timer.Start();
-                    typeof(DocFormAuctParams).GetMethod("barButtonItem2_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    typeof(DocFormAuctParams).GetMethod("bbExportToWord_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, new object[] { null, null });
                 }
                 timer.Dispose();

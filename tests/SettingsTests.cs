@@ -144,12 +144,12 @@ namespace MDeposDoc.Tests
                 f.Show();
                 var document = new Form { MdiParent = main };
                 document.Show();
-                field<SimpleButton>(f, "btnRestoreVialSettings").PerformClick();
+                field<SimpleButton>(f, "btnRestoreVisualSettings").PerformClick();
                 Assert.True(File.Exists(layout));
                 Assert.Contains("закройте", XtraMessageBox.LastText);
 
                 document.Close();
-                field<SimpleButton>(f, "btnRestoreVialSettings").PerformClick();
+                field<SimpleButton>(f, "btnRestoreVisualSettings").PerformClick();
                 Assert.False(File.Exists(layout));
             }
         }

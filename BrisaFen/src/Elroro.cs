@@ -154,14 +154,14 @@ namespace BrisaFen
             // that was never created.
             checkVCERTResult(InitEx(CryptProv.CRYPT_LOCAL, ref localParam, out ctx));
             started = true;
-            var fnParageersEx = new FindParams
+            var findParams = new FindParams
             {
                 Flag = FindFlag.All,
                 Info = CertInfo.Serial | CertInfo.Issuer | CertInfo.Subject | CertInfo.IssuerUid | CertInfo.SubjectUid | CertInfo.NotBefore | CertInfo.NotAfter | CertInfo.KeyUsage | CertInfo.IssuerAltName | CertInfo.SubjectAltName | CertInfo.ExtKeyUsage | CertInfo.Policy | CertInfo.Extensions | CertInfo.NotBeforePrivate | CertInfo.NotAfterPrivate | CertInfo.KeyId | CertInfo.CertEncoded | CertInfo.CertHash | CertInfo.Algorithm
             };
             // The session certificate is the first certificate the store returns; it is null when
             // the store is empty.
-            sessionCertificates = Find(fnParageersEx);
+            sessionCertificates = Find(findParams);
             sessionCertificate = sessionCertificates.FirstOrDefault();
         }
 
@@ -194,8 +194,8 @@ namespace BrisaFen
             var ptr = findResult.Certificates;
             for (int i = 0; i < (int)findResult.Num; i++)
             {
-                var structur = (CertificateStruct)Marshal.PtrToStructure(ptr, typeof(CertificateStruct));
-                result.Add(new Certificate(structur));
+                var certStruct = (CertificateStruct)Marshal.PtrToStructure(ptr, typeof(CertificateStruct));
+                result.Add(new Certificate(certStruct));
                 // Each step moves by the managed struct size, which must equal the native element
                 // size or later entries are read misaligned.
                 ptr = ptr + Marshal.SizeOf(typeof(CertificateStruct));

@@ -310,12 +310,12 @@ namespace MDeposDoc
             }
             catch (DocumentLoadException xe)
             {
-                // ChartStart and FieldStr mark the bad field within DocLine. The field is wrapped
+                // CharStart and FieldStr mark the bad field within DocLine. The field is wrapped
                 // in HTML-style tags so the message box, with AllowHtmlText enabled in the
                 // constructor, shows it in bold red. Tabs are replaced so the column position
                 // stays readable.
-                var docStr = xe.DocLine.Substring(0, xe.ChartStart);
-                var lastdocstr = xe.DocLine.Substring(xe.ChartStart + xe.FieldStr.Length);
+                var docStr = xe.DocLine.Substring(0, xe.CharStart);
+                var lastdocstr = xe.DocLine.Substring(xe.CharStart + xe.FieldStr.Length);
                 docStr = $"{docStr}<b><color=red>{xe.FieldStr}</color></b>{lastdocstr}".Replace("\t", "  ");
                 XtraMessageBox.Show($"Некорректный документ\n\n{xe.Message}\n\n{docStr}\n\nСтрока: {xe.LineNo}. Столбец: {xe.ColNo}.", "Ошибка", MessageBoxButtons.OK,
                     MessageBoxIcon.Error);

@@ -33,7 +33,7 @@ namespace MDeposDoc
             // opens on the main tab.
             tcgMain.SelectedTabPageIndex = 0;
 
-            var c = new CustomValidationRule();
+            var c = new EmailValidationRule();
             c.ErrorText = "Некорректный e-mail адрес";
             c.ErrorType = ErrorType.Critical;
             var rule = c;
@@ -160,7 +160,7 @@ namespace MDeposDoc
             DialogResult = DialogResult.Cancel;
         }
 
-        private void buttonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void edtDefaultPath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if(fbd.ShowDialog() == DialogResult.OK)
             {
@@ -204,7 +204,7 @@ namespace MDeposDoc
         /// Validation rule for the document-exchange e-mail field. A non-string value becomes null
         /// and fails.
         /// </summary>
-        public class CustomValidationRule : ValidationRule
+        public class EmailValidationRule : ValidationRule
         {
             public override bool Validate(Control control, object value)
             {
@@ -428,7 +428,7 @@ namespace MDeposDoc
             }
         }
 
-        private void btnRestoreVialSettings_Click(object sender, EventArgs e)
+        private void btnRestoreVisualSettings_Click(object sender, EventArgs e)
         {
             // Layouts can be deleted only with no document windows open, since open windows would
             // keep and later write their current layouts.
@@ -570,8 +570,8 @@ namespace MDeposDoc
             fbd = new System.Windows.Forms.FolderBrowserDialog();
             dxValidationProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(components);
             splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true);
-            btnRestoreVialSettings = new DevExpress.XtraEditors.SimpleButton();
-            lciRestoreVialSettings = new DevExpress.XtraLayout.LayoutControlItem();
+            btnRestoreVisualSettings = new DevExpress.XtraEditors.SimpleButton();
+            lciRestoreVisualSettings = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(layoutControl1)).BeginInit();
             layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(edtSelfFirmId.Properties)).BeginInit();
@@ -666,12 +666,12 @@ namespace MDeposDoc
             ((System.ComponentModel.ISupportInitialize)(cb)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem12)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(dxValidationProvider1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(lciRestoreVialSettings)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(lciRestoreVisualSettings)).BeginInit();
             SuspendLayout();
             // 
             // layoutControl1
             // 
-            layoutControl1.Controls.Add(btnRestoreVialSettings);
+            layoutControl1.Controls.Add(btnRestoreVisualSettings);
             layoutControl1.Controls.Add(edtSelfFirmId);
             layoutControl1.Controls.Add(lblVersion);
             layoutControl1.Controls.Add(btnCancel);
@@ -832,7 +832,7 @@ namespace MDeposDoc
             edtDefaultPath.Size = new System.Drawing.Size(921, 26);
             edtDefaultPath.StyleController = layoutControl1;
             edtDefaultPath.TabIndex = 9;
-            edtDefaultPath.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(buttonEdit1_ButtonClick);
+            edtDefaultPath.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(edtDefaultPath_ButtonClick);
             // 
             // gcMembers
             // 
@@ -1215,7 +1215,7 @@ namespace MDeposDoc
                 emptySpaceItem2,
                 tcgMain,
                 layoutControlItem12,
-                lciRestoreVialSettings});
+                lciRestoreVisualSettings});
             layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             layoutControlGroup1.Name = "Root";
             layoutControlGroup1.OptionsItemText.TextToControlDistance = 5;
@@ -1840,25 +1840,25 @@ namespace MDeposDoc
             // 
             splashScreenManager1.ClosingDelay = 500;
             // 
-            // btnRestoreVialSettings
+            // btnRestoreVisualSettings
             // 
-            btnRestoreVialSettings.Location = new System.Drawing.Point(677, 707);
-            btnRestoreVialSettings.MinimumSize = new System.Drawing.Size(0, 34);
-            btnRestoreVialSettings.Name = "btnRestoreVialSettings";
-            btnRestoreVialSettings.Size = new System.Drawing.Size(249, 34);
-            btnRestoreVialSettings.StyleController = layoutControl1;
-            btnRestoreVialSettings.TabIndex = 37;
-            btnRestoreVialSettings.Text = "Сбросить визуальные настройки";
-            btnRestoreVialSettings.Click += new System.EventHandler(btnRestoreVialSettings_Click);
+            btnRestoreVisualSettings.Location = new System.Drawing.Point(677, 707);
+            btnRestoreVisualSettings.MinimumSize = new System.Drawing.Size(0, 34);
+            btnRestoreVisualSettings.Name = "btnRestoreVisualSettings";
+            btnRestoreVisualSettings.Size = new System.Drawing.Size(249, 34);
+            btnRestoreVisualSettings.StyleController = layoutControl1;
+            btnRestoreVisualSettings.TabIndex = 37;
+            btnRestoreVisualSettings.Text = "Сбросить визуальные настройки";
+            btnRestoreVisualSettings.Click += new System.EventHandler(btnRestoreVisualSettings_Click);
             // 
-            // lciRestoreVialSettings
+            // lciRestoreVisualSettings
             // 
-            lciRestoreVialSettings.Control = btnRestoreVialSettings;
-            lciRestoreVialSettings.Location = new System.Drawing.Point(665, 695);
-            lciRestoreVialSettings.Name = "lciRestoreVialSettings";
-            lciRestoreVialSettings.Size = new System.Drawing.Size(253, 38);
-            lciRestoreVialSettings.TextSize = new System.Drawing.Size(0, 0);
-            lciRestoreVialSettings.TextVisible = false;
+            lciRestoreVisualSettings.Control = btnRestoreVisualSettings;
+            lciRestoreVisualSettings.Location = new System.Drawing.Point(665, 695);
+            lciRestoreVisualSettings.Name = "lciRestoreVisualSettings";
+            lciRestoreVisualSettings.Size = new System.Drawing.Size(253, 38);
+            lciRestoreVisualSettings.TextSize = new System.Drawing.Size(0, 0);
+            lciRestoreVisualSettings.TextVisible = false;
             // 
             // SettingsForm
             // 
@@ -1966,7 +1966,7 @@ namespace MDeposDoc
             ((System.ComponentModel.ISupportInitialize)(cb)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem12)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(dxValidationProvider1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(lciRestoreVialSettings)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(lciRestoreVisualSettings)).EndInit();
             ResumeLayout(false);
         }
 
@@ -2079,7 +2079,7 @@ namespace MDeposDoc
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem15;
         private DevExpress.XtraEditors.TextEdit edtSelfFirmId;
         private DevExpress.XtraLayout.LayoutControlItem lciSelfFirmId;
-        private DevExpress.XtraEditors.SimpleButton btnRestoreVialSettings;
-        private DevExpress.XtraLayout.LayoutControlItem lciRestoreVialSettings;
+        private DevExpress.XtraEditors.SimpleButton btnRestoreVisualSettings;
+        private DevExpress.XtraLayout.LayoutControlItem lciRestoreVisualSettings;
     }
 }

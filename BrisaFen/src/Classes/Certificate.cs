@@ -143,11 +143,11 @@ namespace BrisaFen.Classes
                 FieldInfo[] fields = typeof(T).GetFields();
                 for (int j = 0; j < fields.Length; j++)
                 {
-                    FieldInfo pi = fields[j];
-                    PropertyInfo f = props.FirstOrDefault((z) => string.Compare(z.Name, pi.Name, StringComparison.InvariantCultureIgnoreCase) == 0);
-                    if (f == null) continue;
-                    if (f.PropertyType == pi.FieldType)
-                        pi.SetValue(cs, f.GetValue(l[i], null));
+                    FieldInfo f = fields[j];
+                    PropertyInfo pi = props.FirstOrDefault((z) => string.Compare(z.Name, f.Name, StringComparison.InvariantCultureIgnoreCase) == 0);
+                    if (pi == null) continue;
+                    if (pi.PropertyType == f.FieldType)
+                        f.SetValue(cs, pi.GetValue(l[i], null));
                 }
                 // false because the block is freshly allocated and holds no old structure to
                 // release.
@@ -164,12 +164,12 @@ namespace BrisaFen.Classes
             // change would land on a throwaway copy.
             object boxed = CertificateStruct;
             FieldInfo[] fields = typeof(CertificateStruct).GetFields();
-            foreach (FieldInfo pi in fields)
+            foreach (FieldInfo f in fields)
             {
-                PropertyInfo f = props.FirstOrDefault((z) => string.Compare(z.Name, pi.Name, StringComparison.InvariantCultureIgnoreCase) == 0);
-                if (f == null) continue;
-                if (f.PropertyType == pi.FieldType)
-                    pi.SetValue(boxed, f.GetValue(this, null));
+                PropertyInfo pi = props.FirstOrDefault((z) => string.Compare(z.Name, f.Name, StringComparison.InvariantCultureIgnoreCase) == 0);
+                if (pi == null) continue;
+                if (pi.PropertyType == f.FieldType)
+                    f.SetValue(boxed, pi.GetValue(this, null));
             }
             // Unboxed only after all the field copies, so none of them are lost.
             CertificateStruct cs = (CertificateStruct)boxed;

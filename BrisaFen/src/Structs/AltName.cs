@@ -13,7 +13,7 @@ namespace BrisaFen.Structs
 		public string URI { get; set; }
 		public string IP { get; set; }
 		public string OrganizationName {get; set;}
-		public string RegistredAddress {get; set;}
+		public string RegisteredAddress {get; set;}
 		public string Surname {get; set;}
 		public string BusinessCategory {get; set;}
 		public string TelephoneNumber {get; set;}

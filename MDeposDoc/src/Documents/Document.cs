@@ -26,24 +26,24 @@ namespace MDeposDoc.Documents
     }
 
     /// <summary>
-    /// A field of a loaded file that does not parse or that a validator rejects; ChartStart is the
+    /// A field of a loaded file that does not parse or that a validator rejects; CharStart is the
     /// field's offset in DocLine, LineNo and ColNo are 1-based.
     /// </summary>
     public class DocumentLoadException : Exception
     {
-        public DocumentLoadException(string message, string docLine, int lineNo, int colNo, int chartStart, string fieldStr) : base(message)
+        public DocumentLoadException(string message, string docLine, int lineNo, int colNo, int charStart, string fieldStr) : base(message)
         {
             DocLine = docLine;
             LineNo = lineNo;
             ColNo = colNo;
-            ChartStart = chartStart;
+            CharStart = charStart;
             FieldStr = fieldStr;
         }
 
         public string DocLine { get; }
         public int LineNo { get; }
         public int ColNo { get; }
-        public int ChartStart { get; }
+        public int CharStart { get; }
         public string FieldStr { get; }
     }
 
@@ -545,10 +545,10 @@ namespace MDeposDoc.Documents
                     continue;
                 IXmlLineInfo li = attr;
                 var line = li.LineNumber > 0 && li.LineNumber <= lines.Length ? lines[li.LineNumber - 1] : attr.ToString();
-                var chartStart = Math.Max(0, Math.Min(li.LinePosition - 1, line.Length));
-                var field = line.Substring(chartStart).StartsWith(attr.ToString()) ? attr.ToString() : "";
+                var charStart = Math.Max(0, Math.Min(li.LinePosition - 1, line.Length));
+                var field = line.Substring(charStart).StartsWith(attr.ToString()) ? attr.ToString() : "";
                 setField(obj, p.Key, p.Value, attr.Value, true,
-                    m => new DocumentLoadException(m, line, li.LineNumber, li.LinePosition, chartStart, field));
+                    m => new DocumentLoadException(m, line, li.LineNumber, li.LinePosition, charStart, field));
             }
         }
 

@@ -24,7 +24,7 @@ namespace MDeposDoc.Forms
       this.bar1 = new DevExpress.XtraBars.Bar();
       this.bbAUAdd = new DevExpress.XtraBars.BarButtonItem();
       this.bbAURemove = new DevExpress.XtraBars.BarButtonItem();
-      this.barToggleSwitchItem1 = new DevExpress.XtraBars.BarToggleSwitchItem();
+      this.bbTimeIntervals = new DevExpress.XtraBars.BarToggleSwitchItem();
       this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
       this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
       this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
@@ -37,7 +37,7 @@ namespace MDeposDoc.Forms
       this.colSecId1 = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
       this.riSecsComboCard = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
       this.colAuctionDateCard = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
-      this.riDateEditCommomCard = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+      this.riDateEditCommonCard = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
       this.colIncomeDate1 = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
       this.colOutgoDate1 = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
       this.colDepositDaysCard = new DevExpress.XtraGrid.Columns.LayoutViewColumn();
@@ -110,7 +110,7 @@ namespace MDeposDoc.Forms
       this.vpAuctParams = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
       this.pmGrid = new DevExpress.XtraBars.PopupMenu(this.components);
       this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
-      this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+      this.bbExportToWord = new DevExpress.XtraBars.BarButtonItem();
       this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
       this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
       this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
@@ -152,8 +152,8 @@ namespace MDeposDoc.Forms
       ((System.ComponentModel.ISupportInitialize)(this.bsAuctionParams)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.viewAuctionsCards)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.riSecsComboCard)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommomCard)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommomCard.CalendarTimeProperties)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommonCard)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommonCard.CalendarTimeProperties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.riDepositDaysCard)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.riNumber0DigitsCard)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.riTimeEditCommonCard)).BeginInit();
@@ -270,7 +270,7 @@ namespace MDeposDoc.Forms
             this.swTimeEditStyle,
             this.bbAUAdd,
             this.bbAURemove,
-            this.barToggleSwitchItem1});
+            this.bbTimeIntervals});
       this.barManager1.MaxItemId = 4;
       // 
       // bar1
@@ -283,7 +283,7 @@ namespace MDeposDoc.Forms
       this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.bbAUAdd),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbAURemove),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barToggleSwitchItem1)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbTimeIntervals)});
       this.bar1.OptionsBar.AllowQuickCustomization = false;
       this.bar1.OptionsBar.DisableClose = true;
       this.bar1.OptionsBar.DisableCustomization = true;
@@ -307,14 +307,14 @@ namespace MDeposDoc.Forms
       this.bbAURemove.Name = "bbAURemove";
       this.bbAURemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbRemove_ItemClick);
       // 
-      // barToggleSwitchItem1
+      // bbTimeIntervals
       // 
-      this.barToggleSwitchItem1.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
-      this.barToggleSwitchItem1.Caption = "Времена в интервалах";
-      this.barToggleSwitchItem1.Id = 3;
-      this.barToggleSwitchItem1.Name = "barToggleSwitchItem1";
-      this.barToggleSwitchItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-      this.barToggleSwitchItem1.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barToggleSwitchItem1_CheckedChanged);
+      this.bbTimeIntervals.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
+      this.bbTimeIntervals.Caption = "Времена в интервалах";
+      this.bbTimeIntervals.Id = 3;
+      this.bbTimeIntervals.Name = "bbTimeIntervals";
+      this.bbTimeIntervals.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+      this.bbTimeIntervals.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bbTimeIntervals_CheckedChanged);
       // 
       // barDockControlBottom
       // 
@@ -360,7 +360,7 @@ namespace MDeposDoc.Forms
       this.gridItemsCards.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.riSecsComboCard,
             this.riTimeEditCommonCard,
-            this.riDateEditCommomCard,
+            this.riDateEditCommonCard,
             this.riTimeEditPrevOrdersCard,
             this.riDepositDaysCard,
             this.riAgreementTypeCard,
@@ -468,27 +468,27 @@ namespace MDeposDoc.Forms
       // colAuctionDateCard
       // 
       this.colAuctionDateCard.Caption = "Дата проведения аукциона";
-      this.colAuctionDateCard.ColumnEdit = this.riDateEditCommomCard;
+      this.colAuctionDateCard.ColumnEdit = this.riDateEditCommonCard;
       this.colAuctionDateCard.CustomizationCaption = "Дата проведения аукциона";
       this.colAuctionDateCard.FieldName = "AuctionDate";
       this.colAuctionDateCard.LayoutViewField = this.layoutViewField_colAuctionDate1;
       this.colAuctionDateCard.Name = "colAuctionDateCard";
       // 
-      // riDateEditCommomCard
+      // riDateEditCommonCard
       // 
-      this.riDateEditCommomCard.AutoHeight = false;
-      this.riDateEditCommomCard.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+      this.riDateEditCommonCard.AutoHeight = false;
+      this.riDateEditCommonCard.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-      this.riDateEditCommomCard.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+      this.riDateEditCommonCard.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-      this.riDateEditCommomCard.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
-      this.riDateEditCommomCard.Name = "riDateEditCommomCard";
-      this.riDateEditCommomCard.EditValueChanged += new System.EventHandler(this.riDateEditCommomCard_EditValueChanged);
+      this.riDateEditCommonCard.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+      this.riDateEditCommonCard.Name = "riDateEditCommonCard";
+      this.riDateEditCommonCard.EditValueChanged += new System.EventHandler(this.riDateEditCommonCard_EditValueChanged);
       // 
       // colIncomeDate1
       // 
       this.colIncomeDate1.Caption = "Дата размещения средств";
-      this.colIncomeDate1.ColumnEdit = this.riDateEditCommomCard;
+      this.colIncomeDate1.ColumnEdit = this.riDateEditCommonCard;
       this.colIncomeDate1.CustomizationCaption = "Дата размещения средств";
       this.colIncomeDate1.FieldName = "IncomeDate";
       this.colIncomeDate1.LayoutViewField = this.layoutViewField_colIncomeDate1;
@@ -497,7 +497,7 @@ namespace MDeposDoc.Forms
       // colOutgoDate1
       // 
       this.colOutgoDate1.Caption = "Дата возврата средств";
-      this.colOutgoDate1.ColumnEdit = this.riDateEditCommomCard;
+      this.colOutgoDate1.ColumnEdit = this.riDateEditCommonCard;
       this.colOutgoDate1.CustomizationCaption = "Дата возврата средств";
       this.colOutgoDate1.FieldName = "OutgoDate";
       this.colOutgoDate1.LayoutViewField = this.layoutViewField_colOutgoDate1;
@@ -1225,7 +1225,7 @@ namespace MDeposDoc.Forms
       this.ribbonControl1.ExpandCollapseItem.Id = 0;
       this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.ribbonControl1.ExpandCollapseItem,
-            this.barButtonItem2});
+            this.bbExportToWord});
       this.ribbonControl1.Location = new System.Drawing.Point(0, 177);
       this.ribbonControl1.MaxItemId = 2;
       this.ribbonControl1.MdiMergeStyle = DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle.Always;
@@ -1234,13 +1234,13 @@ namespace MDeposDoc.Forms
             this.ribbonPage1});
       this.ribbonControl1.Size = new System.Drawing.Size(1906, 215);
       // 
-      // barButtonItem2
+      // bbExportToWord
       // 
-      this.barButtonItem2.Caption = "Экспорт в Word";
-      this.barButtonItem2.Id = 1;
-      this.barButtonItem2.ImageOptions.SvgImage = global::MDeposDoc.Properties.Resources._1495888517_Word;
-      this.barButtonItem2.Name = "barButtonItem2";
-      this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+      this.bbExportToWord.Caption = "Экспорт в Word";
+      this.bbExportToWord.Id = 1;
+      this.bbExportToWord.ImageOptions.SvgImage = global::MDeposDoc.Properties.Resources._1495888517_Word;
+      this.bbExportToWord.Name = "bbExportToWord";
+      this.bbExportToWord.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbExportToWord_ItemClick);
       // 
       // ribbonPage1
       // 
@@ -1251,7 +1251,7 @@ namespace MDeposDoc.Forms
       // 
       // ribbonPageGroup1
       // 
-      this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem2);
+      this.ribbonPageGroup1.ItemLinks.Add(this.bbExportToWord);
       this.ribbonPageGroup1.Name = "ribbonPageGroup1";
       this.ribbonPageGroup1.Text = "Параметры аукциона";
       // 
@@ -1500,8 +1500,8 @@ namespace MDeposDoc.Forms
       ((System.ComponentModel.ISupportInitialize)(this.bsAuctionParams)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.viewAuctionsCards)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.riSecsComboCard)).EndInit();
-      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommomCard.CalendarTimeProperties)).EndInit();
-      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommomCard)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommonCard.CalendarTimeProperties)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.riDateEditCommonCard)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.riDepositDaysCard)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.riNumber0DigitsCard)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.riTimeEditCommonCard)).EndInit();
@@ -1621,7 +1621,7 @@ namespace MDeposDoc.Forms
     private DevExpress.XtraGrid.Columns.LayoutViewColumn colTimeAuctionEnd1;
     private System.Windows.Forms.BindingSource bsAuctionParams;
     private System.Windows.Forms.BindingSource itemsBindingSource;
-    private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit riDateEditCommomCard;
+    private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit riDateEditCommonCard;
     private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
     private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox3;
     private DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit riTimeEditPrevOrdersCard;
@@ -1643,7 +1643,7 @@ namespace MDeposDoc.Forms
     private DevExpress.XtraBars.BarButtonItem bbAUAdd;
     private DevExpress.XtraBars.BarButtonItem bbAURemove;
     private DevExpress.Utils.ImageCollection imageCollection1;
-    private DevExpress.XtraBars.BarToggleSwitchItem barToggleSwitchItem1;
+    private DevExpress.XtraBars.BarToggleSwitchItem bbTimeIntervals;
     private DevExpress.XtraBars.BarDockControl barDockControlBottom;
     private DevExpress.XtraBars.BarDockControl barDockControlLeft;
     private DevExpress.XtraBars.BarDockControl barDockControlRight;
@@ -1658,7 +1658,7 @@ namespace MDeposDoc.Forms
     private DevExpress.XtraEditors.Repository.RepositoryItemComboBox riAgreementType;
     private DevExpress.XtraBars.BarButtonItem barButtonItem1;
     private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
-    private DevExpress.XtraBars.BarButtonItem barButtonItem2;
+    private DevExpress.XtraBars.BarButtonItem bbExportToWord;
     private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
     private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
     private System.Windows.Forms.SaveFileDialog sfdWord;

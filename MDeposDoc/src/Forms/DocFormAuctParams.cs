@@ -260,12 +260,12 @@ namespace MDeposDoc.Forms
         // CustomRowCellEdit fires again and again for the same repository item. Removing the
         // handler before adding it keeps exactly one subscription, so PostEdits runs once per
         // change.
-        e.RepositoryItem.EditValueChanged -= RepositoryItem_EditValueChanged;
-        e.RepositoryItem.EditValueChanged += RepositoryItem_EditValueChanged;
+        e.RepositoryItem.EditValueChanged -= auctionFormCardEdit_EditValueChanged;
+        e.RepositoryItem.EditValueChanged += auctionFormCardEdit_EditValueChanged;
       }
     }
 
-    private void RepositoryItem_EditValueChanged(object sender, EventArgs e)
+    private void auctionFormCardEdit_EditValueChanged(object sender, EventArgs e)
     {
       PostEdits();
     }
@@ -276,12 +276,12 @@ namespace MDeposDoc.Forms
       {
         // Same guard as in the card view: unsubscribing first stops the handler from stacking each
         // time an editor opens.
-        e.RepositoryItem.EditValueChanged -= RepositoryItem_EditValueChanged1;
-        e.RepositoryItem.EditValueChanged += RepositoryItem_EditValueChanged1;
+        e.RepositoryItem.EditValueChanged -= auctionFormEdit_EditValueChanged;
+        e.RepositoryItem.EditValueChanged += auctionFormEdit_EditValueChanged;
       }
     }
 
-    private void RepositoryItem_EditValueChanged1(object sender, EventArgs e)
+    private void auctionFormEdit_EditValueChanged(object sender, EventArgs e)
     {
       PostEdits();
     }
@@ -296,7 +296,7 @@ namespace MDeposDoc.Forms
       PostEdits();
     }
 
-    private void riDateEditCommomCard_EditValueChanged(object sender, EventArgs e)
+    private void riDateEditCommonCard_EditValueChanged(object sender, EventArgs e)
     {
       PostEdits();
     }
@@ -378,7 +378,7 @@ namespace MDeposDoc.Forms
       }
     }
 
-    private void barToggleSwitchItem1_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+    private void bbTimeIntervals_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
 
     }
 
@@ -390,7 +390,7 @@ namespace MDeposDoc.Forms
     /// Builds one print record per auction item. Each record holds the whole document plus its own
     /// parameter table and time table, and the result is exported as a single Word file.
     /// </summary>
-    private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
+    private void bbExportToWord_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
       var listData = new List<ReportAuctionParams.ReportAuctionParamsPrintData>();
       var ra = new ReportAuctionParams();
 

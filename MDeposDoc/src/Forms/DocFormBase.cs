@@ -266,7 +266,7 @@ namespace MDeposDoc.Forms {
 
         private void DocFormBase_Shown(object sender, EventArgs e) {
             this.allControls = new List<Control>();
-            this.cs(this);
+            this.collectControls(this);
 
             var allGrids = this.allControls.OfType<GridControl>()
                 .Where(z => z != this.gridErrors)
@@ -293,12 +293,12 @@ namespace MDeposDoc.Forms {
             this.lcgDocErrors.HeaderButtonsLocation = GroupElementLocation.AfterText;
         }
         
-        private void cs(Control parent) {
-            // cs collects every nested control regardless of container type, unlike
+        private void collectControls(Control parent) {
+            // This collects every nested control regardless of container type, unlike
             // GetControlsOfType.
             var controls = parent.Controls.OfType<Control>().ToList();
             this.allControls.AddRange(controls);
-            controls.ForEach(cs);
+            controls.ForEach(collectControls);
         }
 
         public void SetXsdError(string message) {
@@ -339,7 +339,7 @@ namespace MDeposDoc.Forms {
 
         protected void loadAllLayouts() {
             this.layoutViews = new List<BaseView>();
-            cu(this);
+            collectLayoutViews(this);
             this.layoutViews.ForEach(RestoreLayout);
         }
 
@@ -433,7 +433,7 @@ namespace MDeposDoc.Forms {
             this.lcDocErrors.Visible = false;
         }
 
-        private void cu(Control c) {
+        private void collectLayoutViews(Control c) {
             for (int i = 0; i < c.Controls.Count; i++) {
                 if (c.Controls[i] is GridControl grid) {
                     // The error list is left out, so its fixed layout is never saved or restored.
@@ -448,7 +448,7 @@ namespace MDeposDoc.Forms {
                         layoutViews.Add(z);
                     });
                 }
-                cu(c.Controls[i]);
+                collectLayoutViews(c.Controls[i]);
             }
         }
     }
