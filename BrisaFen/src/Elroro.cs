@@ -146,7 +146,7 @@ namespace BrisaFen
                 Ldap = "",
                 LocalStore = gdbmFile,
                 Pse = pseFile,
-                Size = (IntPtr)System.Runtime.InteropServices.Marshal.SizeOf(typeof(LocalParam))
+                Size = (IntPtr)Marshal.SizeOf(typeof(LocalParam))
 
             };
 
@@ -157,7 +157,7 @@ namespace BrisaFen
             var findParams = new FindParams
             {
                 Flag = FindFlag.All,
-                Info = CertInfo.Serial | CertInfo.Issuer | CertInfo.Subject | CertInfo.IssuerUid | CertInfo.SubjectUid | CertInfo.NotBefore | CertInfo.NotAfter | CertInfo.KeyUsage | CertInfo.IssuerAltName | CertInfo.SubjectAltName | CertInfo.ExtKeyUsage | CertInfo.Policy | CertInfo.Extensions | CertInfo.NotBeforePrivate | CertInfo.NotAfterPrivate | CertInfo.KeyId | CertInfo.CertEncoded | CertInfo.CertHash | CertInfo.Algorithm
+                Info = AllInfo
             };
             // The session certificate is the first certificate the store returns; it is null when
             // the store is empty.

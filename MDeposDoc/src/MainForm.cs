@@ -166,7 +166,7 @@ namespace MDeposDoc
 
         private void refreshBackstage()
         {
-            updateRecentTab(rtiRecent, Vocs.FilesMRU.Select(z => z));
+            updateRecentTab(rtiRecent, Vocs.FilesMRU);
             if (System.IO.Directory.Exists(Vocs.FilesPath))
                 updateRecentTab(rtiDefaultPath, System.IO.Directory.GetFiles(Vocs.FilesPath));
             if (!(bvtiOpen.ContentControl.Controls[0] is RecentItemControl bvOpen)) return;
@@ -181,8 +181,7 @@ namespace MDeposDoc
                 // character). For example, DocId 3 matches "abc03_12_240115.txt". Entries that are
                 // null or empty are skipped before the match.
                 updateRecentTab(t, Vocs.FilesMRU
-                    .Where(z => !string.IsNullOrEmpty(z) && Regex.IsMatch(Path.GetFileName(z), @"\w*" + dfi.DocId.ToString("00") + "_\\d+_\\d{6}.txt"))
-                    .Select(z => z));
+                    .Where(z => !string.IsNullOrEmpty(z) && Regex.IsMatch(Path.GetFileName(z), @"\w*" + dfi.DocId.ToString("00") + "_\\d+_\\d{6}.txt")));
             }
         }
 

@@ -33,10 +33,9 @@ namespace MDeposDoc
             // opens on the main tab.
             tcgMain.SelectedTabPageIndex = 0;
 
-            var c = new EmailValidationRule();
-            c.ErrorText = "Некорректный e-mail адрес";
-            c.ErrorType = ErrorType.Critical;
-            var rule = c;
+            var rule = new EmailValidationRule();
+            rule.ErrorText = "Некорректный e-mail адрес";
+            rule.ErrorType = ErrorType.Critical;
             dxValidationProvider1.SetValidationRule(edtEDOMail, rule);
 
             // The ISS address and the extended signing parameters start hidden and are shown by
@@ -190,7 +189,7 @@ namespace MDeposDoc
         {
             try
             {
-                System.Net.Mail.MailAddress m = new MailAddress(email);
+                new MailAddress(email);
 
                 return true;
             }

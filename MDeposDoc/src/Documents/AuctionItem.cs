@@ -52,7 +52,7 @@ namespace MDeposDoc.Documents
         /// match leaves CurrencyId untouched.
         /// </summary>
         private readonly Regex secRegEx = new Regex(@"^\w{3,4}_DEP_(\w*)", RegexOptions.Compiled);
-        private readonly TimeSpan zeroTS = new TimeSpan(0, 0, 0);
+        private readonly TimeSpan zeroTS = TimeSpan.Zero;
         /// <summary>
         /// Order collection may not start before 09:00; see the TimeOrdersStart check.
         /// </summary>
@@ -152,7 +152,7 @@ namespace MDeposDoc.Documents
             // While the document loads, stored values are kept as read, so a saved term is not
             // recomputed from partly set dates.
             if (!Owner.Loading)
-                DepositDays = (int) OutgoDate.Subtract(IncomeDate).Days;
+                DepositDays = OutgoDate.Subtract(IncomeDate).Days;
         }
 
         /// <summary>

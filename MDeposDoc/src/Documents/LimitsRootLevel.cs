@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting.Native;
@@ -64,7 +63,7 @@ namespace MDeposDoc.Documents
                 // Stored first so the copy to each item uses the new value. Only items already in
                 // the list receive it.
                 limitDate = value;
-                ((IEnumerable<LimitsItem>)LimitDoc.Items).ForEach(z=>z.LimitDate=limitDate);
+                LimitDoc.Items.ForEach(z=>z.LimitDate=limitDate);
                 onPropertyChanged("LimitDate");
             }
         }
@@ -75,7 +74,7 @@ namespace MDeposDoc.Documents
             set
             {
                 auctionId = value;
-                ((IEnumerable<LimitsItem>)LimitDoc.Items).ForEach(z=>z.AuctionId=auctionId);
+                LimitDoc.Items.ForEach(z=>z.AuctionId=auctionId);
                 onPropertyChanged("AuctionId");
             }
         }
@@ -86,7 +85,7 @@ namespace MDeposDoc.Documents
             set
             {
                 secId = value;
-                ((IEnumerable<LimitsItem>)LimitDoc.Items).ForEach(z=>z.SecId=secId);
+                LimitDoc.Items.ForEach(z=>z.SecId=secId);
                 if (!string.IsNullOrEmpty(secId))
                 {
                     var matchInfo = secRegEx.Match(secId);
@@ -103,7 +102,7 @@ namespace MDeposDoc.Documents
             set
             {
                 currencyId= value;
-                ((IEnumerable<LimitsItem>)LimitDoc.Items).ForEach(z=>z.CurrencyId=currencyId);
+                LimitDoc.Items.ForEach(z=>z.CurrencyId=currencyId);
                 onPropertyChanged("CurrencyId");
             }
         }

@@ -528,10 +528,10 @@ namespace MDeposDoc.Forms
         // appearance.
         e.HighPriority = true;
         if ((e.State & GridRowCellState.Selected) == GridRowCellState.Selected) {
-          e.Appearance.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), 252, 166, 166);
+          e.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 252, 166, 166);
           e.Appearance.BorderColor = System.Drawing.Color.Red;
         } else {
-          e.Appearance.BackColor = System.Drawing.Color.FromArgb((int)(((byte)(255))), 255, 204, 204);
+          e.Appearance.BackColor = System.Drawing.Color.FromArgb(255, 255, 204, 204);
         }
       } else {
         // Rows without a duplicate error are reset to white, so a row that has been corrected
