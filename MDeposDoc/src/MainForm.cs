@@ -215,7 +215,7 @@ namespace MDeposDoc
         private void updateVocs()
         {
             foreach (var f in MdiChildren.OfType<DocFormBase>())
-                f.updateMemberMRU();
+                f.updateFirmLists();
         }
 
         #endregion // voc

@@ -564,7 +564,7 @@ namespace MDeposDoc
             layoutControlItem21 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem27 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
-            cb = new DevExpress.XtraLayout.LayoutControlItem();
+            lciSmtpSSL = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
             fbd = new System.Windows.Forms.FolderBrowserDialog();
             dxValidationProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(components);
@@ -662,7 +662,7 @@ namespace MDeposDoc
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem21)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem27)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem20)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(cb)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(lciSmtpSSL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem12)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(dxValidationProvider1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(lciRestoreVisualSettings)).BeginInit();
@@ -1768,7 +1768,7 @@ namespace MDeposDoc
                 layoutControlItem21,
                 layoutControlItem27,
                 layoutControlItem20,
-                cb});
+                lciSmtpSSL});
             lcgMailPropsSmtp.Location = new System.Drawing.Point(50, 284);
             lcgMailPropsSmtp.Name = "lcgMailPropsSmtp";
             lcgMailPropsSmtp.OptionsItemText.TextToControlDistance = 5;
@@ -1811,14 +1811,14 @@ namespace MDeposDoc
             layoutControlItem20.Text = "Пароль";
             layoutControlItem20.TextSize = new System.Drawing.Size(252, 19);
             // 
-            // cb
+            // lciSmtpSSL
             // 
-            cb.Control = cbSmtpSSL;
-            cb.Location = new System.Drawing.Point(0, 134);
-            cb.Name = "cb";
-            cb.Size = new System.Drawing.Size(561, 27);
-            cb.TextSize = new System.Drawing.Size(0, 0);
-            cb.TextVisible = false;
+            lciSmtpSSL.Control = cbSmtpSSL;
+            lciSmtpSSL.Location = new System.Drawing.Point(0, 134);
+            lciSmtpSSL.Name = "lciSmtpSSL";
+            lciSmtpSSL.Size = new System.Drawing.Size(561, 27);
+            lciSmtpSSL.TextSize = new System.Drawing.Size(0, 0);
+            lciSmtpSSL.TextVisible = false;
             // 
             // layoutControlItem12
             // 
@@ -1962,7 +1962,7 @@ namespace MDeposDoc
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem21)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem27)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem20)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(cb)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(lciSmtpSSL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(layoutControlItem12)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(dxValidationProvider1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(lciRestoreVisualSettings)).EndInit();
@@ -2074,7 +2074,7 @@ namespace MDeposDoc
         private System.Windows.Forms.TextBox edtSmtpSenderAddress;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem27;
         private DevExpress.XtraEditors.CheckEdit cbSmtpSSL;
-        private DevExpress.XtraLayout.LayoutControlItem cb;
+        private DevExpress.XtraLayout.LayoutControlItem lciSmtpSSL;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem15;
         private DevExpress.XtraEditors.TextEdit edtSelfFirmId;
         private DevExpress.XtraLayout.LayoutControlItem lciSelfFirmId;

@@ -89,7 +89,7 @@ namespace MDeposDoc.Forms {
         }
 
         private void updateErrorsPanel() {
-            var te = null as TextEdit;
+            TextEdit te = null;
             int selLength = 0, selStart = 0;
             // The text editor and its selection are captured before the panel changes, so they can
             // be restored after the grid data has been refreshed.
@@ -202,7 +202,7 @@ namespace MDeposDoc.Forms {
         /// <summary>
         /// Заполнить список идентификаторов отправителей из справочника организаций
         /// </summary>
-        internal virtual void updateMemberMRU() {
+        internal virtual void updateFirmLists() {
             try {
                 this.edtFirmId.Properties.Items.Clear();
                 // Any failure while filling the list, for example when the vocabularies are not
@@ -279,7 +279,7 @@ namespace MDeposDoc.Forms {
             if (allGrids.Count == 1 && (tgv = allGrids[0].MainView as ColumnView) != null) {
                 this.activeErrorGridView = tgv;
             }
-            this.updateMemberMRU();
+            this.updateFirmLists();
             // The instrument lists follow the sender the document had before its editors existed.
             this.edtFirmId_EditValueChanged(this.edtFirmId, EventArgs.Empty);
 

@@ -35,9 +35,9 @@ namespace MDeposDoc.Forms
         /// <summary>
         /// Списки отправителей и участников из справочников
         /// </summary>
-        internal override void updateMemberMRU()
+        internal override void updateFirmLists()
         {
-            base.updateMemberMRU();
+            base.updateFirmLists();
             riFirmId.Items.Clear();
             riFirmId.Items.AddRange(MainForm.Vocs.Members.Select(z => z.FirmId).Cast<object>().ToArray());
         }
