@@ -221,7 +221,7 @@ namespace BrisaFen
                 Flag= FLAG_PKCS7
             };
 
-            var encodeParams = new EncryptParams
+            var encryptParams = new EncryptParams
             {
                 ReceiverNum = (uint)l.Count
             };
@@ -229,7 +229,7 @@ namespace BrisaFen
             // The receiver structs are packed into one unmanaged block so the native side can read
             // them as a contiguous array.
             IntPtr tmpPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(CertificateStruct))*l.Count);
-            encodeParams.Receivers = tmpPtr;
+            encryptParams.Receivers = tmpPtr;
             foreach (Certificate cert in l)
             {
                 // fDeleteOld is false because the block is fresh; embedded pointers in the struct
@@ -238,19 +238,19 @@ namespace BrisaFen
                 tmpPtr = tmpPtr + Marshal.SizeOf(typeof (CertificateStruct));
             }
 
-            encodeParams.Flag = 9;
-            encodeParams.CertId = IntPtr.Zero;
+            encryptParams.Flag = 9;
+            encryptParams.CertId = IntPtr.Zero;
             // The unmanaged receiver block and the strings copied into it are released after this
             // call, including when the call throws.
             try
             {
-                checkVCERTResult(signAndEncryptFile(ctx, ref signParams, ref encodeParams, inFile, outFile));
+                checkVCERTResult(signAndEncryptFile(ctx, ref signParams, ref encryptParams, inFile, outFile));
             }
             finally
             {
                 for (int i = 0; i < l.Count; i++)
-                    Marshal.DestroyStructure(encodeParams.Receivers + i * Marshal.SizeOf(typeof (CertificateStruct)), typeof (CertificateStruct));
-                Marshal.FreeHGlobal(encodeParams.Receivers);
+                    Marshal.DestroyStructure(encryptParams.Receivers + i * Marshal.SizeOf(typeof (CertificateStruct)), typeof (CertificateStruct));
+                Marshal.FreeHGlobal(encryptParams.Receivers);
             }
         }
 

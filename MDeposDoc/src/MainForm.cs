@@ -587,9 +587,9 @@ namespace MDeposDoc
                 {
                     // The message disposes its attachment, so the file is not held open.
                     using var cli = new SmtpClient(Vocs.EmailSmtpServer, Vocs.EmailSmtpPort);
-                    using var msg1 = new MailMessage(Vocs.EmailSmtpSenderAddress, Vocs.EDOEmail, subject, "");
+                    using var mailMessage = new MailMessage(Vocs.EmailSmtpSenderAddress, Vocs.EDOEmail, subject, "");
                     var att = new System.Net.Mail.Attachment(fileName, System.Net.Mime.MediaTypeNames.Application.Octet);
-                    msg1.Attachments.Add(att);
+                    mailMessage.Attachments.Add(att);
                     if (!string.IsNullOrEmpty(Vocs.EmailSmtpPassword))
                     {
                         var cred = new NetworkCredential(Vocs.EmailSmtpSenderAddress, Vocs.EmailSmtpPassword);
@@ -602,7 +602,7 @@ namespace MDeposDoc
                         cli.UseDefaultCredentials = true;
                     }
                     cli.EnableSsl = Vocs.EmailSmtpUseSSL;
-                    cli.Send(msg1);
+                    cli.Send(mailMessage);
                     break;
                 }
                 // An unrecognised transport sends nothing and raises no error.
@@ -646,12 +646,12 @@ namespace MDeposDoc
                 {
                     var r = signAndCrypt(out fileName, out errMsg, f =>
                     {
-                        var r1 = XtraMessageBox.Show($"Файл {Path.GetFileName(f)} уже существует.\n\nПерезаписать?", "Подтверждение",
+                        var overwrite = XtraMessageBox.Show($"Файл {Path.GetFileName(f)} уже существует.\n\nПерезаписать?", "Подтверждение",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                         // Showing the prompt resets the cursor, so the wait cursor is set again
                         // after the user answers.
                         Cursor.Current = Cursors.WaitCursor;
-                        return r1;
+                        return overwrite;
                     }
                     );
                     // The error text is checked before the result, because signAndCrypt can return
